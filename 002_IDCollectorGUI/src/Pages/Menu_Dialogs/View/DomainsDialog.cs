@@ -1,0 +1,212 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using IDCollectorGUI.UI_Infrastructure;
+using IDCollectorGUI.Utils.ViewFiltering;
+using IDCollectorGUI.Pages.Identity_Sources.Model;
+using IDCollectorGUI.Pages.Identity_Sources.View;
+using IDCollectorGUI.Utils.Pipe;
+
+namespace IDCollectorGUI.Pages.Menu_Dialogs.View
+{
+    public partial class DomainsDialog : BaseDialog
+    {
+        private bool m_bRebindingDomains = false;
+        public DomainsDialog()
+        {
+            InitializeComponent();
+
+            // Only the Name and Comment columns defined in the designer are shown, not every
+            // property of the bound items.
+            dataGridViewDomainsList.AutoGenerateColumns = false;
+
+            DomainsManager.Instance.OnDomainsChange += new EventHandler(DomainsManager_OnDomainsChange);
+            DomainsManager.Instance.OnDeleteDomainFailure += new EventHandler(Instance_OnDeleteDomainFailure);
+            DomainsManager.Instance.OnPipeError += (x => PipeErrorNotifier.RaiseNotification(this, x));
+            // The window handle does not exist yet, so the grid is filled directly instead of
+            // waiting for a change event.
+            UpdateDomains();
+        }
+
+        void Instance_OnDeleteDomainFailure(object sender, EventArgs e)
+        {
+            if (this.IsHandleCreated)
+            {
+                // The manager may raise this off the UI thread, so the dialog is shown through
+                // BeginInvoke. BeginInvoke needs a window handle, so the notice is dropped before
+                // the handle exists.
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    // The name is read when the message is shown, so it is whatever domain is
+                    // selected at that moment.
+                    new MessageDlg("Can not delete domain", "Domain is currently being used", "Domain Name: " + sSelectedDomain, MessageDlgButtons.OK).ShowDialog();
+                });
+            }
+
+        }
+
+        void DomainsManager_OnDomainsChange(object sender, EventArgs e)
+        {
+            if (this.IsHandleCreated)
+            {
+                // The refresh goes through BeginInvoke for the same reason. Changes that arrive
+                // before the handle exists are skipped, and the constructor's own UpdateDomains
+                // covers the initial list.
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    UpdateDomains();
+                });
+            }
+        }
+
+        #region Data Binding
+
+        private void UpdateDomains()
+        {
+            dataGridViewDomainsList.ClearSelection();
+
+            // Setting DataSource raises SelectionChanged and selects the first row. This flag
+            // stops that handler from overwriting sSelectedDomain before the previous selection is
+            // restored below.
+            m_bRebindingDomains = true;
+            dataGridViewDomainsList.DataSource = DomainsManager.Instance.Domains;
+
+            if (DomainsManager.Instance.Domains.Count > 0)
+            {
+                DataGridViewRow row = null;
+                try
+                {
+                    // First throws when no row has a matching name, for example when the selected
+                    // domain was just deleted or none was selected yet. The catch then falls back
+                    // to the first domain.
+                    row = (from r in dataGridViewDomainsList.Rows.Cast<DataGridViewRow>()
+                           where r.Cells["ColumnName"].Value.ToString().Equals(sSelectedDomain)
+                           select r).First();
+                    row.Selected = true;
+                }
+                catch
+                {
+                    sSelectedDomain = DomainsManager.Instance.Domains[0].Name;
+                }
+            }
+
+            m_bRebindingDomains = false;
+
+            // Edit and delete act on sSelectedDomain, so they stay disabled while the list is
+            // empty.
+            enableDomainChanges(DomainsManager.Instance.Domains.Count > 0);
+        }
+
+        private void enableDomainChanges(bool a_bEnable)
+        {
+            buttonDeleteServer.Enabled = a_bEnable;
+            buttonEditServer.Enabled = a_bEnable;
+        }
+
+        #endregion
+
+        #region Buttons Events
+
+        private void buttonNewServer_Click(object sender, EventArgs e)
+        {
+            AddDomainDlg dlg = new AddDomainDlg();
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                // A new domain always sends its credentials.
+                DomainsManager.Instance.AddDomain(dlg.Model.Domain, true);
+            }
+
+            // This runs whether the dialog was confirmed or cancelled.
+            DomainsManager.Instance.DeleteTestADs();
+        }
+
+        private void buttonEditServer_Click(object sender, EventArgs e)
+        {
+            AddDomainDlg dlg = new AddDomainDlg(sSelectedDomain);
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                // An edited domain sends credentials only when the user changed them.
+                DomainsManager.Instance.AddDomain(dlg.Model.Domain, dlg.CredentialsChanged);
+            }
+
+            DomainsManager.Instance.DeleteTestADs();
+        }
+
+        private void buttonDeleteServer_Click(object sender, EventArgs e)
+        {
+            MessageDlg warningDlg = new MessageDlg("Delete Domain", "Are you sure you want to delete the domain?", "Domain Name: " + sSelectedDomain, MessageDlgButtons.YesNo);
+            if (warningDlg.ShowDialog() == DialogResult.OK)
+            {
+                DomainsManager.Instance.DeleteDomain(sSelectedDomain);
+            }
+        }
+
+        #endregion
+
+        #region Global Vars
+
+        private string sSelectedDomain;
+
+        #endregion
+
+        private void dataGridViewDomainsList_SelectionChanged(object sender, EventArgs e)
+        {
+            if (!m_bRebindingDomains && dataGridViewDomainsList.SelectedRows.Count > 0)
+            {
+                sSelectedDomain = (string)dataGridViewDomainsList.SelectedRows[0].Cells["ColumnName"].Value;
+            }
+            else if(dataGridViewDomainsList.Rows.Count == 0)
+            {
+                // With no rows left, the selection becomes empty rather than keeping a removed
+                // domain's name.
+                sSelectedDomain = string.Empty;
+            }
+        }
+
+        private void dataGridViewDomainsList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // RowIndex is -1 for the header row, so a header double-click does not open the
+            // editor.
+            if (e.RowIndex != -1)
+            {
+                buttonEditServer_Click(this, null);
+            }
+        }
+
+        private void toolbarButton_MouseHover(object sender, EventArgs e)
+        {
+            var ctrl = sender as ButtonBase;
+            if (ctrl != null)
+            {
+                ctrl.FlatAppearance.BorderColor = StylesProvider.getInstance().ToolbarButton.HoverBorder;
+            }
+        }
+
+        private void toolbarButton_MouseLeave(object sender, EventArgs e)
+        {
+            var ctrl = sender as ButtonBase;
+            if (ctrl != null)
+            {
+                ctrl.FlatAppearance.BorderColor = StylesProvider.getInstance().ToolbarButton.NormalBorder;
+            }
+        }
+
+        private void toolbarButton_MouseDown(object sender, MouseEventArgs e)
+        {
+            var ctrl = sender as ButtonBase;
+            if (ctrl != null)
+            {
+                ctrl.FlatAppearance.BorderColor = StylesProvider.getInstance().ToolbarButton.DownBorder;
+            }
+        }
+
+        private void toolbarButton_MouseUp(object sender, MouseEventArgs e)
+        {
+            var ctrl = sender as ButtonBase;
+            if (ctrl != null)
+            {
+                ctrl.FlatAppearance.BorderColor = StylesProvider.getInstance().ToolbarButton.NormalBorder;
+            }
+        }
+    }
+}
