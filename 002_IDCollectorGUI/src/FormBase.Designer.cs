@@ -5,13 +5,11 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using IDCollectorGUI.Model;
-using IDCollectorGUI.Pages.DirectorySync.ViewModel;
 using IDCollectorGUI.Pages.Identity_Sources.View;
 using IDCollectorGUI.Pages.Menu_Dialogs.View;
 using IDCollectorGUI.UI_Infrastructure;
 using IDCollectorGUI.Utils.Log;
 using IDCollectorGUI.Utils.Data;
-using IDCollectorGUI.Pages.Gateways.ViewModel;
 
 namespace IDCollectorGUI
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using NAC.MANAGEDWRAPPER;
 
 namespace CFGScript
 {
@@ -50,8 +51,8 @@ namespace CFGScript
             
             foreach (string filenam in filenames)
             {
-                // The source folder is fixed here and does not come from ResCFGWrapper.
-                String tempFilename = "C:\\ProgramData\\WeldeVel\\IdentityCollector\\" + filenam + ".cfg";
+                // The source folder is the configuration folder that Importer and ConfigKeeper use.
+                String tempFilename = ResCFGWrapper.getProgramdataPath() + filenam + ".cfg";
                 
                 if (File.Exists(tempFilename))
                 {

@@ -111,7 +111,7 @@ namespace IDCollectorGUI.Model
 			Thread.Sleep(500);
 			Importer imp = new Importer(fileName);
 
-			if (imp.res == Result.OK)
+			if (imp.res == Result.SUCCEEDED)
 			{
 				// After a good import the service restarts, and the data manipulator, query pools
 				// and filters reload from the new configuration. The Failure path does not restart
@@ -146,7 +146,7 @@ namespace IDCollectorGUI.Model
 					String.Format("failed to export configuration. Exception: {0}", e.Message), ELoggingMethod.This );
 				return false;
 			}
-			return exp.res == Result.OK;
+			return exp.res == Result.SUCCEEDED;
 		}
 
 		internal void RestartService()

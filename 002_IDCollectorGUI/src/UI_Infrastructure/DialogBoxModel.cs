@@ -1,6 +1,5 @@
 using IDCollectorGUI.Utils;
 
-using Resources;
 
 namespace IDCollectorGUI.UI_Infrastructure
 {

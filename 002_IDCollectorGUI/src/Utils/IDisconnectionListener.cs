@@ -7,10 +7,6 @@ using IDCollectorGUI.Utils;
 using IDCollectorGUI.Utils.Data;
 using IDCollectorGUI.Utils.Log;
 using IDCollectorGUI.Pages;
-using IDCollectorGUI.Pages.TestPages;
-using IDCollectorGUI.Pages.Events_Log;
-using IDCollectorGUI.Pages.Events_Log.Model;
-using IDCollectorGUI.Pages.Home;
 
 namespace IDCollectorGUI.Utils
 {

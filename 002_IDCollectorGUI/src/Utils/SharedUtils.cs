@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.ServiceProcess;
 using System.Windows.Forms;
-using MCommon;
 using System.Security;
 
 namespace IDCollectorGUI.Utils

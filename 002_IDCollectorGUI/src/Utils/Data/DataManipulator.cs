@@ -1605,7 +1605,7 @@ namespace IDCollectorGUI.Utils.Data {
 
                 // A result is returned only once the test entry has a description other than
                 // "Connecting"; until then the caller gets null.
-                return new CloudTestResult((idtResult.m_bConnected) ? TestStatus.Successful : TestStatus.Unsuccessful, idtResult.m_sErrDesc, idtResult.GetErrorCode());
+                return new CloudTestResult((idtResult.m_bConnected) ? TestStatus.SUCCESS : TestStatus.FAILURE, idtResult.m_sErrDesc, idtResult.GetErrorCode());
             }
             return null;
         }
@@ -1624,7 +1624,7 @@ namespace IDCollectorGUI.Utils.Data {
 
             // Only the text "1" counts as connected. The transport code is parsed without a null
             // check, so the field must be present.
-            CloudTestResult res = new CloudTestResult((connectedRes.Name == "1") ? TestStatus.Successful : TestStatus.Unsuccessful, errdescRes.Name, Convert.ToInt32(transportErrCodeRes.Name));
+            CloudTestResult res = new CloudTestResult((connectedRes.Name == "1") ? TestStatus.SUCCESS : TestStatus.FAILURE, errdescRes.Name, Convert.ToInt32(transportErrCodeRes.Name));
             GC.KeepAlive(wrapper);
             GC.KeepAlive(connectedRes);
             GC.KeepAlive(errdescRes);
@@ -2784,7 +2784,7 @@ namespace IDCollectorGUI.Utils.Data {
                 return null;
 
             // Only "1" counts as connected, and all three fields are required.
-            CloudTestResult res = new CloudTestResult((connectedRes.Name == "1") ? TestStatus.Successful : TestStatus.Unsuccessful, errdescRes.Name, Convert.ToInt32(transportErrCodeRes.Name));
+            CloudTestResult res = new CloudTestResult((connectedRes.Name == "1") ? TestStatus.SUCCESS : TestStatus.FAILURE, errdescRes.Name, Convert.ToInt32(transportErrCodeRes.Name));
             GC.KeepAlive(wrapper);
             GC.KeepAlive(connectedRes);
             GC.KeepAlive(errdescRes);

@@ -1,7 +1,5 @@
 using IDCollectorGUI.UI_Infrastructure;
-using IDCollectorGUI.UI_Infrastructure.Widgets;
 using System.Windows.Forms;
-using IDCollectorGUI.Utils.Service;
 
 
 namespace IDCollectorGUI.Utils.Data

@@ -1,7 +1,5 @@
 using System;
 
-using mutils;
-using mcommon;
 
 namespace IDCollectorGUI.Pages.Gateways.Model
 {

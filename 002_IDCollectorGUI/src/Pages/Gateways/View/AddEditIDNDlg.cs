@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using mutils;
-using mcommon;
 
 using IDCollectorGUI.UI_Infrastructure;
 using IDCollectorGUI.Pages.Menu_Dialogs.Model;

@@ -4,7 +4,6 @@ using System.Linq;
 using IDCollectorGUI.Utils;
 using IDCollectorGUI.Utils.Data;
 using IDCollectorGUI.Utils.Log;
-using IDCollectorGUI.Utils.Model;
 using IDCollectorGUI.Utils.Pipe;
 
 namespace IDCollectorGUI.Pages.Identity_Sources.Model

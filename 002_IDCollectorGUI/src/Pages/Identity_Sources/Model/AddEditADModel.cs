@@ -4,7 +4,6 @@ using System.Linq;
 using IDCollectorGUI.Utils;
 using IDCollectorGUI.Utils.Data;
 using IDCollectorGUI.Utils.Pipe;
-using NAC.IDCOLLECTOR.ACTIVEDIRECTORY;
 using NAC.IDCOLLECTOR.UI;
 
 

@@ -268,7 +268,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
                                                                  eDirectoryServer.CertificateFP,
                                                                  eDirectoryServer.CertificateName,
                                                                  false,
-                                                                 comment: eDirectoryServer.Comment);
+                                                                 sComment: eDirectoryServer.Comment);
 
                 // Reset before sending so a signal left over from an earlier fetch cannot release
                 // the wait early.

@@ -423,7 +423,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
                 m_CurrentAddEditADModel.ADServer.Name,
                 m_CurrentAddEditADModel.ADServer.Site,
                 AD_TOPIC,
-                m_CurrentAddEditADModel.ADServer.IsEventsCollector ? EventsType.Fast : EventsType.None,
+                m_CurrentAddEditADModel.ADServer.IsEventsCollector ? EventsType.ForwardedEvents : EventsType.Security,
                 m_CurrentAddEditADModel.ADServer.Comment);
 
             // The empty Param tells HandlePipeResult this was an add, not an edit.
@@ -438,7 +438,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
                 m_CurrentAddEditADModel.ADServer.Name,
                 m_CurrentAddEditADModel.ADServer.Site,
                 AD_TOPIC,
-                m_CurrentAddEditADModel.ADServer.IsEventsCollector ? EventsType.Fast : EventsType.None,
+                m_CurrentAddEditADModel.ADServer.IsEventsCollector ? EventsType.ForwardedEvents : EventsType.Security,
                 m_CurrentAddEditADModel.ADServer.Comment);
 
             // OldIP identifies the existing entry, so an edit that changes the host still targets

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using IDCollectorGUI.Utils;
 using IDCollectorGUI.Utils.Data;
-using IDCollectorGUI.Utils.Data.Defines;
+using static IDCollectorGUI.Utils.Data.Defines;
 using IDCollectorGUI.Utils.Pipe;
 namespace IDCollectorGUI.Pages.Identity_Sources.Model
 {

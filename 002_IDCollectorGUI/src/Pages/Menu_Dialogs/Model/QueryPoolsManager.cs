@@ -3,7 +3,7 @@ using IDCollectorGUI.Utils;
 using IDCollectorGUI.Utils.Data;
 using IDCollectorGUI.Utils.Log;
 using IDCollectorGUI.Utils.Pipe;
-using IDCollectorGUI.Utils.Pipe.pipeData;
+using static IDCollectorGUI.Utils.Pipe.pipeData;
 using System;
 using System.Collections.Generic;
 using System.Linq;

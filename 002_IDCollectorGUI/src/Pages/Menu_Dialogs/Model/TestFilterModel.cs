@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading;
 using IDCollectorGUI.Utils.Pipe;
 using IDCollectorGUI.Utils.Data;
-using IDCollectorGUI.Utils.Pipe.pipeData;
+using static IDCollectorGUI.Utils.Pipe.pipeData;
 
 namespace IDCollectorGUI.Pages.Menu_Dialogs.Model {
     public static class TestFilterModel {

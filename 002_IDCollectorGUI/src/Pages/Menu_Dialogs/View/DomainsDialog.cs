@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using IDCollectorGUI.UI_Infrastructure;
-using IDCollectorGUI.Utils.ViewFiltering;
 using IDCollectorGUI.Pages.Identity_Sources.Model;
 using IDCollectorGUI.Pages.Identity_Sources.View;
 using IDCollectorGUI.Utils.Pipe;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using IDCollectorGUI.UI_Infrastructure;
-using IDCollectorGUI.Utils.Common;
 using IDCollectorGUI.Pages.Menu_Dialogs.Model;
 
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ServiceProcess;
 
 using IDCollectorGUI.Pages.Advanced.Model;
-using IDCollectorGUI.Pages.Basic.View;
 
 namespace IDCollectorGUI.Pages.Advanced.View.Settings
 {

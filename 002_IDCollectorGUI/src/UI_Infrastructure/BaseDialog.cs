@@ -1,0 +1,55 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace IDCollectorGUI.UI_Infrastructure
+{
+    /// <summary>
+    /// The borderless dialog that every dialog of the program derives from: a title bar that moves
+    /// the window, a main region (panelMainRegion, holding labelStatus) and a bottom bar (panel1)
+    /// whose OK button closes with DialogResult.OK and Cancel button with DialogResult.Cancel.
+    /// A handler of OK may set DialogResult to None to keep the dialog open.
+    /// </summary>
+    public partial class BaseDialog : Form
+    {
+        private Point m_DragStart;
+
+        public BaseDialog()
+        {
+            InitializeComponent();
+        }
+
+        private void panelDialogTitle_MouseDown(object sender, MouseEventArgs e)
+        {
+            m_DragStart = e.Location;
+        }
+
+        private void panelDialogTitle_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                Location = new Point(Location.X + e.X - m_DragStart.X, Location.Y + e.Y - m_DragStart.Y);
+            }
+        }
+
+        private void pictureBoxCloseDialog_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+
+        private void pictureBoxCloseDialog_MouseEnter(object sender, EventArgs e)
+        {
+            pictureBoxCloseDialog.Image = Properties.Resources.Close_Dialog_Hover;
+        }
+
+        private void pictureBoxCloseDialog_MouseLeave(object sender, EventArgs e)
+        {
+            pictureBoxCloseDialog.Image = Properties.Resources.Close_Dialog_Normal;
+        }
+
+        private void pictureBoxCloseDialog_MouseDown(object sender, MouseEventArgs e)
+        {
+            pictureBoxCloseDialog.Image = Properties.Resources.Close_Dialog_Down;
+        }
+    }
+}
