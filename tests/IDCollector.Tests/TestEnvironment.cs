@@ -1,0 +1,70 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using NAC.MANAGEDWRAPPER;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IDCollector.Tests
+{
+    /// <summary>
+    /// Points the program's settings at a temporary configuration folder and a free loopback port,
+    /// and puts stubs/bin (the "net" command) on PATH, before any test touches the program.
+    /// </summary>
+    public static class TestEnvironment
+    {
+        public static readonly string RepoRoot;
+        public static readonly string ConfigFolder;
+
+        static TestEnvironment()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "IDCollector.slnx")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            RepoRoot = dir;
+            ConfigFolder = Path.Combine(Path.GetTempPath(), "idc-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(ConfigFolder);
+            Environment.SetEnvironmentVariable(ConfigStore.FolderVariable, ConfigFolder);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Environment.SetEnvironmentVariable(ConfigStore.PortVariable, ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
+            listener.Stop();
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(RepoRoot, "stubs", "bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Net("stop");
+        }
+
+        public static void Init() { }
+
+        /// <summary>Runs "net start|stop IDCService" as the program does.</summary>
+        public static void Net(string verb)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo("net", verb + " IDCService") { UseShellExecute = false }))
+                p.WaitForExit();
+        }
+
+        /// <summary>Starts the service stand-in unless it runs, and waits for its first heartbeat.</summary>
+        public static void StartService()
+        {
+            Net("start");
+            for (int i = 0; i < 100 && DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalSeconds - ResCFGWrapper.getEngineLastHeartbeatTime() > 2; i++)
+                Thread.Sleep(100);
+        }
+
+        /// <summary>Waits up to the timeout for a condition that the service or a pool thread makes true.</summary>
+        public static bool WaitFor(Func<bool> condition, int timeoutMs = 10000)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (sw.ElapsedMilliseconds > timeoutMs)
+                    return false;
+                Thread.Sleep(50);
+            }
+            return true;
+        }
+    }
+}
