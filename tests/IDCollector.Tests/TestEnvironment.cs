@@ -4,6 +4,9 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using IDCollectorGUI.Model;
+using IDCollectorGUI.Utils.Data;
+using IDCollectorGUI.Utils.Log;
 using NAC.MANAGEDWRAPPER;
 using Xunit;
 
@@ -35,9 +38,15 @@ namespace IDCollector.Tests
             listener.Stop();
             Environment.SetEnvironmentVariable("PATH", Path.Combine(RepoRoot, "stubs", "bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             AppDomain.CurrentDomain.ProcessExit += (s, e) => Net("stop");
+            // What Program.Main does before the main window.
+            Logger.Init(ResCFGWrapper.getServiceDebugPath(), (ELoggerMessageType)(int)ResCFGWrapper.getGUILoggerLevel(), ResCFGWrapper.getGUILoggerMaxFileSize(), ResCFGWrapper.getGUILoggerMaxFilesNumber());
+            DataManipulator.Instance.start();
         }
 
         public static void Init() { }
+
+        /// <summary>The program's models, as the main window creates them.</summary>
+        internal static AppModel Model { get { return ModelBroker.GetInstance().Model; } }
 
         /// <summary>Runs "net start|stop IDCService" as the program does.</summary>
         public static void Net(string verb)
