@@ -1,6 +1,7 @@
 // Stand-in for Windows service control (System.ServiceProcess.ServiceController), whose Mono
 // implementation throws NotImplementedException on Linux. The service stand-in runs while the
-// process that stubs/bin/net recorded in its pid file is alive.
+// process that stubs/bin/net recorded in its pid file is alive (a zombie not yet reaped counts as
+// stopped).
 using System;
 using System.IO;
 using System.Threading;
@@ -31,7 +32,8 @@ namespace System.ServiceProcess
             {
                 int pid;
                 string pidFile = ConfigStore.RuntimePath(ConfigStore.ServicePid);
-                bool running = int.TryParse(ConfigStore.Read(pidFile).Trim(), out pid) && Directory.Exists("/proc/" + pid);
+                string stat = int.TryParse(ConfigStore.Read(pidFile).Trim(), out pid) ? ConfigStore.Read("/proc/" + pid + "/stat") : "";
+                bool running = stat != "" && !stat.Substring(stat.LastIndexOf(')') + 1).TrimStart().StartsWith("Z");
                 return running ? ServiceControllerStatus.Running : ServiceControllerStatus.Stopped;
             }
         }
