@@ -103,7 +103,7 @@ namespace IDCollectorGUI.Pages.Advanced.Model
 
         public event EventHandler OnRecordsUpdate;
 
-        // any new log record event, don't forget to update ActivityLogControl subscriptions
+        // any new log record event, don't forget to update ActivityLogPage subscriptions
 
         public event Action<string> OnPipeError = delegate { };
 
