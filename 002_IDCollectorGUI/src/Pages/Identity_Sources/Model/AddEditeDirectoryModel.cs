@@ -274,8 +274,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
                 // the wait early.
                 m_CertFetcherEvent.Reset();
                 IDCLibApi.Instance.SendMessage(new PipeMsg<bool>(DataManipulator.edirPrefix, pipeData.pipeSignalMessageIDs.IDC_MSG_FETCH_CERT_INFO, HandleFetchCertResult));
-                // No timeout: if the pipe never invokes the callback with success, this thread
-                // waits indefinitely.
+                // No timeout: the pipe always invokes the callback, on failure too.
                 m_CertFetcherEvent.WaitOne();
 
                 if(m_bFetchCertificateMsgArrived)
@@ -315,7 +314,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
             //Let the engine have some time to actually execute.. Sometimes it doesn't
             Thread.Sleep(1000);
 
-            double timeDiff = DateTime.UtcNow.Millisecond - timeStamp.Millisecond;
+            double timeDiff = DateTime.UtcNow.Subtract(timeStamp).TotalMilliseconds;
             while ((timeDiff < a_uiTimeoutPeriod) && (!bCertificateFound) && (String.IsNullOrEmpty(sSHA1)))
             {
                 bCertificateFound = DataManipulator.Instance.getEdrFetchedCertificate(out sDisplayName, out sSHA1);
@@ -380,8 +379,6 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
             if (res)
             {
                 m_bFetchCertificateMsgArrived = res == true ? returnVal : false;
-                // Set only on success; on failure the event stays unset and FetchCertificate keeps
-                // waiting.
                 m_CertFetcherEvent.Set();
                 if (!m_bFetchCertificateMsgArrived)
                 {
@@ -394,6 +391,8 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
                 {
                     OnCertificateUpdate(false, "Fetching failed due to service communication error");
                 }
+                m_bFetchCertificateMsgArrived = false;
+                m_CertFetcherEvent.Set();
             }
         }
 
