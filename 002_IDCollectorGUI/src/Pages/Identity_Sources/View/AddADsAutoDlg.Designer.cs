@@ -72,7 +72,6 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             // 
             this.panelMainRegion.Controls.Add(this.panelFetch);
             this.panelMainRegion.Controls.Add(this.dataGridViewDCs);
-            this.panelMainRegion.Size = new System.Drawing.Size(434, 451);
             this.panelMainRegion.Controls.SetChildIndex(this.panelTitle, 0);
             this.panelMainRegion.Controls.SetChildIndex(this.dataGridViewDCs, 0);
             this.panelMainRegion.Controls.SetChildIndex(this.panelFetch, 0);
@@ -90,14 +89,10 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             // 
             this.buttonCancel.TabIndex = 8;
             // 
-            // panel1
-            // 
-            this.panel1.Location = new System.Drawing.Point(0, 451);
-            // 
             // labelStatus
             // 
-            this.labelStatus.Location = new System.Drawing.Point(131, 180);
-            this.labelStatus.Size = new System.Drawing.Size(290, 40);
+            this.labelStatus.Location = new System.Drawing.Point(131, 150);
+            this.labelStatus.Size = new System.Drawing.Size(290, 36);
             this.labelStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // panelFetch
@@ -109,9 +104,9 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             this.panelFetch.Controls.Add(this.labelLDAPS);
             this.panelFetch.Controls.Add(this.checkBoxLDAPS);
             this.panelFetch.Controls.Add(this.buttonFetch);
-            this.panelFetch.Location = new System.Drawing.Point(0, 78);
+            this.panelFetch.Location = new System.Drawing.Point(0, 71);
             this.panelFetch.Name = "panelFetch";
-            this.panelFetch.Size = new System.Drawing.Size(434, 140);
+            this.panelFetch.Size = new System.Drawing.Size(434, 115);
             this.panelFetch.TabIndex = 1;
             // 
             // labelDomain
@@ -119,7 +114,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             this.labelDomain.AutoSize = true;
             this.labelDomain.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelDomain.ForeColor = System.Drawing.Color.Black;
-            this.labelDomain.Location = new System.Drawing.Point(33, 12);
+            this.labelDomain.Location = new System.Drawing.Point(33, 11);
             this.labelDomain.Name = "labelDomain";
             this.labelDomain.Size = new System.Drawing.Size(50, 13);
             this.labelDomain.TabIndex = 10;
@@ -129,7 +124,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             // 
             this.comboBoxDomain.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxDomain.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
-            this.comboBoxDomain.Location = new System.Drawing.Point(217, 9);
+            this.comboBoxDomain.Location = new System.Drawing.Point(217, 8);
             this.comboBoxDomain.Name = "comboBoxDomain";
             this.comboBoxDomain.Size = new System.Drawing.Size(180, 23);
             this.comboBoxDomain.Sorted = true;
@@ -141,7 +136,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             this.labelDCIP.AutoSize = true;
             this.labelDCIP.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelDCIP.ForeColor = System.Drawing.Color.Black;
-            this.labelDCIP.Location = new System.Drawing.Point(33, 44);
+            this.labelDCIP.Location = new System.Drawing.Point(33, 39);
             this.labelDCIP.Name = "labelDCIP";
             this.labelDCIP.Size = new System.Drawing.Size(175, 13);
             this.labelDCIP.TabIndex = 11;
@@ -150,7 +145,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             // textBoxDCIP
             // 
             this.textBoxDCIP.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBoxDCIP.Location = new System.Drawing.Point(217, 41);
+            this.textBoxDCIP.Location = new System.Drawing.Point(217, 36);
             this.textBoxDCIP.Name = "textBoxDCIP";
             this.textBoxDCIP.Size = new System.Drawing.Size(180, 22);
             this.textBoxDCIP.TabIndex = 2;
@@ -161,7 +156,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             this.labelLDAPS.AutoSize = true;
             this.labelLDAPS.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelLDAPS.ForeColor = System.Drawing.Color.Black;
-            this.labelLDAPS.Location = new System.Drawing.Point(33, 74);
+            this.labelLDAPS.Location = new System.Drawing.Point(33, 65);
             this.labelLDAPS.Name = "labelLDAPS";
             this.labelLDAPS.Size = new System.Drawing.Size(80, 13);
             this.labelLDAPS.TabIndex = 12;
@@ -170,7 +165,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             // checkBoxLDAPS
             // 
             this.checkBoxLDAPS.AutoSize = true;
-            this.checkBoxLDAPS.Location = new System.Drawing.Point(218, 74);
+            this.checkBoxLDAPS.Location = new System.Drawing.Point(218, 65);
             this.checkBoxLDAPS.Name = "checkBoxLDAPS";
             this.checkBoxLDAPS.Size = new System.Drawing.Size(15, 14);
             this.checkBoxLDAPS.TabIndex = 3;
@@ -179,7 +174,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             // buttonFetch
             // 
             this.buttonFetch.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
-            this.buttonFetch.Location = new System.Drawing.Point(35, 110);
+            this.buttonFetch.Location = new System.Drawing.Point(35, 86);
             this.buttonFetch.Name = "buttonFetch";
             this.buttonFetch.Size = new System.Drawing.Size(90, 23);
             this.buttonFetch.TabIndex = 4;
@@ -198,10 +193,10 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             this.ColumnName,
             this.ColumnHost,
             this.ColumnSite});
-            this.dataGridViewDCs.Location = new System.Drawing.Point(20, 225);
+            this.dataGridViewDCs.Location = new System.Drawing.Point(20, 190);
             this.dataGridViewDCs.Name = "dataGridViewDCs";
             this.dataGridViewDCs.RowHeadersVisible = false;
-            this.dataGridViewDCs.Size = new System.Drawing.Size(394, 215);
+            this.dataGridViewDCs.Size = new System.Drawing.Size(394, 132);
             this.dataGridViewDCs.TabIndex = 5;
             this.dataGridViewDCs.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridViewDCs_CurrentCellDirtyStateChanged);
             // 
@@ -245,7 +240,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(442, 521);
+            this.ClientSize = new System.Drawing.Size(442, 401);
             this.Name = "AddADsAutoDlg";
             this.Text = "Fetch Domain Controllers";
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxObjectIcon)).EndInit();

@@ -11,7 +11,6 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
         private void InitializeComponent()
         {
             this.panelMainRegion.SuspendLayout();
-            this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
             // panelFetch
@@ -21,19 +20,12 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             // labelStatus
             // 
             this.labelStatus.Location = new System.Drawing.Point(20, 78);
-            this.labelStatus.Size = new System.Drawing.Size(394, 40);
+            this.labelStatus.Size = new System.Drawing.Size(394, 30);
             // 
             // dataGridViewDCs
             // 
-            this.dataGridViewDCs.Location = new System.Drawing.Point(20, 125);
-            // 
-            // panelMainRegion
-            // 
-            this.panelMainRegion.Size = new System.Drawing.Size(434, 351);
-            // 
-            // panel1
-            // 
-            this.panel1.Location = new System.Drawing.Point(0, 351);
+            this.dataGridViewDCs.Location = new System.Drawing.Point(20, 110);
+            this.dataGridViewDCs.Size = new System.Drawing.Size(394, 212);
             // 
             // labelDialogTitle
             // 
@@ -43,11 +35,9 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(442, 421);
             this.Name = "AddADsAutoPeriodicDlg";
             this.Text = "Discovered Domain Controllers";
             this.panelMainRegion.ResumeLayout(false);
-            this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }

@@ -217,12 +217,13 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
                 dataGridViewServersList.DataSource = Model.Servers;
             }
 
-            // The status image is not data-bound, so every row gets a fresh image cell after each
-            // rebind. A status outside the listed cases leaves the cell without an image.
+            // The status image is not data-bound, so every row's image cell gets its image after
+            // each rebind; it is filled in place, since Mono's cell collection inserts an assigned
+            // cell instead of replacing one. A status outside the listed cases leaves no image.
             foreach (DataGridViewRow dataGridViewRow in dataGridViewServersList.Rows)
             {
                 IdentitySourceModel identitySourceModel = (IdentitySourceModel)dataGridViewRow.DataBoundItem;
-                var dataGridViewImageCell = new DataGridViewImageCell();
+                DataGridViewCell dataGridViewImageCell = dataGridViewRow.Cells["ColumnState"];
                 switch (identitySourceModel.Status)
                 {
                     case IdentitySourceStatus.CONNECTED:
@@ -236,7 +237,6 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
                         dataGridViewImageCell.Value = Properties.Resources.LDAP_16_yellow;
                         break;
                 }
-                dataGridViewRow.Cells["ColumnState"] = dataGridViewImageCell;
             }
 
             m_bRebindingServers = false;
