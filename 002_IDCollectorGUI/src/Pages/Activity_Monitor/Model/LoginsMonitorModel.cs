@@ -18,7 +18,7 @@ namespace IDCollectorGUI.Pages.Activity_Monitor.Model
     /// </summary>
     public class LoginsMonitorModel
     {
-        private IList<AssociationsHolderModel> m_AllEventRecords;
+        private IList<AssociationsHolderModel> m_AllEventRecords = new BindingList<AssociationsHolderModel>();
         private bool m_bRefreshing = false;
         private FileSystemWatcher m_FSWatcher;
         private object m_RefreshLock;

@@ -252,7 +252,7 @@ namespace IDCollectorGUI.Pages.DirectorySync.View
                         // Servers already in the saved configuration are added first, in their
                         // stored priority order, and checked. Matching is by host, so a saved host
                         // no longer present in the forest is silently dropped.
-                        IdentitySourceModel identitySource = servers.Where(source => source.m_sHost == identitySortedList[i].Host).FirstOrDefault();
+                        IdentitySourceModel identitySource = servers.Where(source => source.Host == identitySortedList[i].Host).FirstOrDefault();
                         if (identitySource != null)
                         {
                             var node = newDomain.Nodes.Add(identitySource.Host, identitySource.Name + " (" + identitySource.Host + ")", 1, 1);

@@ -212,7 +212,7 @@ namespace IDCollectorGUI.Pages.Gateways.View
                     this.labelCertificateFPData.Text = this.Model.SelectedServer.CertificateFP;
                     this.labelCertificateNameData.Text = this.Model.SelectedServer.CertificateName;
                     this.labelCertificateNewFPData.Text = this.Model.SelectedServer.NewCertificateFP;
-                    this.labelCertificateNewNameData.Text = this.Model.SelectedServer.NewCertificateFP;
+                    this.labelCertificateNewNameData.Text = this.Model.SelectedServer.NewCertificateName;
                     // BC selects which version text is displayed.
                     this.labelVersionData.Text = this.Model.SelectedServer.BC ? "Pre R80.10" : "R80.10 && Above";
                     displayTrustStatus();
@@ -348,10 +348,10 @@ namespace IDCollectorGUI.Pages.Gateways.View
                         cell.Value = Properties.Resources.gateway__red_16;
                     }
                 }
-                // The image column has no data property, so a fresh image cell is assigned per row
-                // after every bind. Precedence is disabled, then disconnected, then warning
-                // (Identity and Trust only), then connected.
-                currentRow.Cells["ColumnState"] = cell;
+                // The image column has no data property, so the image is set per row after every
+                // bind (its value, since Mono's grid misplaces a replaced cell). Precedence is
+                // disabled, then disconnected, then warning (Identity and Trust only), then connected.
+                currentRow.Cells["ColumnState"].Value = cell.Value;
 
                 // While the model's change window is still open, the row whose enabled flag was
                 // just toggled shows the pending value and is locked, so a refresh during that
