@@ -7,6 +7,7 @@ using Xunit;
 namespace IDCollector.Tests
 {
     /// <summary>Export, import, backup and restore of the configuration folder (001_CFGScript).</summary>
+    [Collection("Program")]
     public class CFGScriptTests
     {
         static CFGScriptTests() { TestEnvironment.Init(); }

@@ -11,6 +11,7 @@ using Xunit;
 namespace IDCollector.Tests
 {
     /// <summary>What DataManipulator saves through the configuration wrapper comes back the same.</summary>
+    [Collection("Program")]
     public class DataManipulatorTests
     {
         static DataManipulatorTests() { TestEnvironment.Init(); }

@@ -11,6 +11,7 @@ using Xunit;
 namespace IDCollector.Tests
 {
     /// <summary>The GUI's shared dialog bases and resources.</summary>
+    [Collection("Program")]
     public class GuiCoreTests
     {
         static GuiCoreTests() { TestEnvironment.Init(); }

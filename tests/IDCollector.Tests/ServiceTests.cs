@@ -13,20 +13,13 @@ using Xunit;
 namespace IDCollector.Tests
 {
     /// <summary>The GUI's pipe, domain, restart and watcher code against the running service stand-in.</summary>
-    public class ServiceTests : IClassFixture<ServiceTests.StopAtEnd>
+    [Collection("Program")]
+    public class ServiceTests
     {
-        /// <summary>Stops the stand-in after these tests: the test host ends without raising ProcessExit.</summary>
-        public class StopAtEnd : IDisposable
-        {
-            public void Dispose() { TestEnvironment.Net("stop"); }
-        }
-
         static ServiceTests()
         {
             TestEnvironment.Init();
-            Logger.Init(ResCFGWrapper.getServiceDebugPath(), ELoggerMessageType.DEBUG);
             IDCLibApi.Init();
-            DataManipulator.Instance.start();
         }
 
         private static T Take<T>(BlockingCollection<T> items, int timeoutMs = 10000)

@@ -15,6 +15,19 @@ using Xunit;
 namespace IDCollector.Tests
 {
     /// <summary>
+    /// Every test class joins this collection, so that the service stand-in is stopped after the
+    /// last test: the test host ends without raising ProcessExit.
+    /// </summary>
+    [CollectionDefinition("Program")]
+    public class ProgramCollection : ICollectionFixture<ProgramCollection.StopServiceAtEnd>
+    {
+        public class StopServiceAtEnd : IDisposable
+        {
+            public void Dispose() { TestEnvironment.Net("stop"); }
+        }
+    }
+
+    /// <summary>
     /// Points the program's settings at a temporary configuration folder and a free loopback port,
     /// and puts stubs/bin (the "net" command) on PATH, before any test touches the program.
     /// </summary>
@@ -37,7 +50,6 @@ namespace IDCollector.Tests
             Environment.SetEnvironmentVariable(ConfigStore.PortVariable, ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
             listener.Stop();
             Environment.SetEnvironmentVariable("PATH", Path.Combine(RepoRoot, "stubs", "bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => Net("stop");
             // What Program.Main does before the main window.
             Logger.Init(ResCFGWrapper.getServiceDebugPath(), (ELoggerMessageType)(int)ResCFGWrapper.getGUILoggerLevel(), ResCFGWrapper.getGUILoggerMaxFileSize(), ResCFGWrapper.getGUILoggerMaxFilesNumber());
             DataManipulator.Instance.start();
