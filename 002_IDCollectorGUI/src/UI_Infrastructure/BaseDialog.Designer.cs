@@ -95,10 +95,10 @@ namespace IDCollectorGUI.UI_Infrastructure
             // 
             // panelContent
             // 
-            this.panelContent.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.panelContent.BackColor = System.Drawing.Color.White;
             this.panelContent.Controls.Add(this.panelMainRegion);
             this.panelContent.Controls.Add(this.panel1);
+            this.panelContent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelContent.Location = new System.Drawing.Point(4, 30);
             this.panelContent.Name = "panelContent";
             this.panelContent.Size = new System.Drawing.Size(434, 371);
@@ -163,6 +163,7 @@ namespace IDCollectorGUI.UI_Infrastructure
             this.Controls.Add(this.panelDialogTitle);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "BaseDialog";
+            this.Padding = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "BaseDialog";
