@@ -16,6 +16,7 @@ using Xunit;
 namespace IDCollector.Tests
 {
     /// <summary>The Identity Sources page and its models against the service stand-in.</summary>
+    [Collection("Program")]
     public class IdentitySourcesTests
     {
         static IdentitySourcesTests() { TestEnvironment.Init(); }
@@ -129,6 +130,7 @@ namespace IDCollector.Tests
                 row.Selected = true;
                 Assert.Equal(new[] { "page dc", "Connected", "page.example.org" }, new[] { "labelHostnameData", "labelStateData", "labelDomainNameData" }.Select(l => find(l).Text));
                 ((CheckBox)find("checkBoxFilter")).Checked = true;
+                ((ComboBox)find("comboBoxDomainFilter")).SelectedItem = "All";
                 find("textBoxNameFilter").Text = "page";
                 Assert.True(pumped(() => grid.Rows.Count == 1));
             }
