@@ -76,6 +76,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             this.panelMainRegion.Controls.SetChildIndex(this.dataGridViewDCs, 0);
             this.panelMainRegion.Controls.SetChildIndex(this.panelFetch, 0);
             this.panelMainRegion.Controls.SetChildIndex(this.labelStatus, 0);
+            this.panelMainRegion.Size = new System.Drawing.Size(434, 331);
             // 
             // labelDialogTitle
             // 
@@ -83,11 +84,18 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             // 
             // buttonOK
             // 
+            this.buttonOK.Location = new System.Drawing.Point(238, 8);
             this.buttonOK.TabIndex = 7;
             // 
             // buttonCancel
             // 
+            this.buttonCancel.Location = new System.Drawing.Point(334, 8);
             this.buttonCancel.TabIndex = 8;
+            // 
+            // panel1
+            // 
+            this.panel1.Location = new System.Drawing.Point(0, 331);
+            this.panel1.Size = new System.Drawing.Size(434, 40);
             // 
             // labelStatus
             // 

@@ -19,13 +19,8 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             // 
             // labelStatus
             // 
-            this.labelStatus.Location = new System.Drawing.Point(20, 78);
-            this.labelStatus.Size = new System.Drawing.Size(394, 30);
-            // 
-            // dataGridViewDCs
-            // 
-            this.dataGridViewDCs.Location = new System.Drawing.Point(20, 110);
-            this.dataGridViewDCs.Size = new System.Drawing.Size(394, 212);
+            this.labelStatus.Location = new System.Drawing.Point(20, 150);
+            this.labelStatus.Size = new System.Drawing.Size(394, 36);
             // 
             // labelDialogTitle
             // 
@@ -33,8 +28,6 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             // 
             // AddADsAutoPeriodicDlg
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "AddADsAutoPeriodicDlg";
             this.Text = "Discovered Domain Controllers";
             this.panelMainRegion.ResumeLayout(false);
