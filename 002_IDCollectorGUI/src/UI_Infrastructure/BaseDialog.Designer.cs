@@ -95,7 +95,7 @@ namespace IDCollectorGUI.UI_Infrastructure
             // 
             // panelContent
             // 
-            this.panelContent.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelContent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelContent.BackColor = System.Drawing.Color.White;
             this.panelContent.Controls.Add(this.panelMainRegion);
             this.panelContent.Controls.Add(this.panel1);
@@ -159,6 +159,7 @@ namespace IDCollectorGUI.UI_Infrastructure
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(78)))), ((int)(((byte)(106)))));
             this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(442, 401);
+            this.Padding = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.Controls.Add(this.panelContent);
             this.Controls.Add(this.panelDialogTitle);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;

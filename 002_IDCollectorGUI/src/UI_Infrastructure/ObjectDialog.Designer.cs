@@ -25,6 +25,7 @@ namespace IDCollectorGUI.UI_Infrastructure
             this.panelTitle.Controls.Add(this.pictureBoxObjectIcon);
             this.panelTitle.Controls.Add(this.textBoxObjectName);
             this.panelTitle.Controls.Add(this.textBoxObjectComment);
+            this.panelTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelTitle.Location = new System.Drawing.Point(0, 0);
             this.panelTitle.Name = "panelTitle";
             this.panelTitle.Size = new System.Drawing.Size(434, 71);
