@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace IDCollectorGUI.Pages.Identity_Sources.Model
 {
@@ -12,5 +13,11 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
         public string Comment { get; set; } = string.Empty;
         public uint Uid { get; set; }
         public List<SyslogSubParserModel> SubParsers { get; set; } = new List<SyslogSubParserModel>();
+
+        /// <summary>A copy to edit, sub-parsers included, under the same uid.</summary>
+        public SyslogParserModel Clone()
+        {
+            return new SyslogParserModel { Name = Name, Comment = Comment, Uid = Uid, SubParsers = SubParsers.Select(x => (SyslogSubParserModel)x.Clone()).ToList() };
+        }
     }
 }

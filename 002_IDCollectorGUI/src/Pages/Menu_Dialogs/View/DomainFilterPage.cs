@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using IDCollectorGUI.Pages.Menu_Dialogs.Model;
 using IDCollectorGUI.UI_Infrastructure;
@@ -10,7 +13,8 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
 {
     /// <summary>
     /// Settings page that edits the include or exclude domain list chosen with the toggle. New
-    /// entries are built up in Model.CurrDomainFilter from the input controls.
+    /// entries are built up in Model.CurrDomainFilter from the input controls. The identity, group
+    /// and network pages share it and override the members of the "Filter kind" region.
     /// </summary>
     public class DomainFilterPage : UserControl
     {
@@ -46,17 +50,72 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
         private FilterBeahviour m_eCurrentFiltersType;
 
         public DomainFilterPage(IDomainFiltersManager a_Model)
+            : this()
+        {
+            Model = a_Model;
+            dataGridViewFilters.DataSource = Model.IncludedDomains;
+
+            // Test results come back through this event rather than from RunTest.
+            TestFilterModel.OnAddDomainTestResult += new Action<bool, string>(Model_OnAddDomainTestResult);
+        }
+
+        protected DomainFilterPage()
         {
             InitializeComponent();
 
             dataGridViewFilters.AutoGenerateColumns = false;
 
-            Model = a_Model;
             m_eCurrentFiltersType = FilterBeahviour.Include;
-            dataGridViewFilters.DataSource = Model.IncludedDomains;
+        }
 
-            // Test results come back through this event rather than from RunTest.
-            TestFilterModel.OnAddDomainTestResult += new Action<bool, string>(Model_OnAddDomainTestResult);
+        /// <summary>
+        /// Names another kind of entry in the labels and the grid, and shows its include list.
+        /// </summary>
+        protected void ShowEntries(string a_sEntry, string a_sProperty, string a_sInclude, string a_sExclude, string a_sFormat, bool a_bRegex)
+        {
+            labelDomain.Text = a_sEntry + ":";
+            ColumnDomain.HeaderText = a_sEntry;
+            ColumnDomain.DataPropertyName = a_sProperty;
+            labelIncludeDescription.Text = a_sInclude;
+            labelExcludeDescription.Text = a_sExclude;
+            labelFormat.Text = a_sFormat;
+            checkBoxRegex.Visible = a_bRegex;
+            ColumnRegex.Visible = a_bRegex;
+            RefreshDataSource();
+        }
+
+        /// <summary>
+        /// Adds a toolbar button that tests the entries of a text file, one a line, under the
+        /// given import action: each that passes is added as a typed entry would be, and those
+        /// that fail come back through Model_OnImportTestFailure.
+        /// </summary>
+        protected void EnableImport(TestFilterAction a_eAction)
+        {
+            Button buttonImport = new Button { Image = Resources.import, Location = new System.Drawing.Point(115, 3), Size = buttonAdd.Size, FlatStyle = FlatStyle.Flat };
+            buttonImport.FlatAppearance.BorderColor = buttonAdd.FlatAppearance.BorderColor;
+            buttonImport.FlatAppearance.MouseDownBackColor = buttonAdd.FlatAppearance.MouseDownBackColor;
+            buttonImport.FlatAppearance.MouseOverBackColor = buttonAdd.FlatAppearance.MouseOverBackColor;
+            panelActions.Width += 28;
+            panelActions.Controls.Add(buttonImport);
+            buttonImport.Click += (sender, e) =>
+            {
+                using (OpenFileDialog dialog = new OpenFileDialog())
+                {
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                    {
+                        string[] filters = File.ReadAllLines(dialog.FileName).Select(x => x.Trim()).Where(x => x.Length > 0).ToArray();
+                        TestFilterModel.FilterAction = a_eAction;
+                        TestFilterModel.Filter = string.Join(" , ", filters);
+                        TestFilterModel.RunTest(filters);
+                    }
+                }
+            };
+        }
+
+        protected void Model_OnImportTestFailure(string a_sReason, string a_sFilters)
+        {
+            if (IsHandleCreated) BeginInvoke((MethodInvoker)(() => new MessageDlg("Import Error", TestFilterModel.TestResultMsg.IMPORT_FAILURE,
+                "Filters: " + a_sFilters + Environment.NewLine + "Reason: " + a_sReason, MessageDlgButtons.OK, MessageDlgType.Error).ShowDialog()));
         }
 
         protected override void Dispose(bool disposing)
@@ -456,18 +515,14 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
             this.PerformLayout();
         }
 
-        private void HandleTestResult(bool success, string obj)
+        protected void HandleTestResult(bool success, string obj)
         {
             if (!success)
             {
                 errorProvider.SetError(textBoxDomain, obj);
             }
-            else
+            else if (AddCurrentFilter(obj, m_eCurrentFiltersType))
             {
-                // The tested string replaces whatever was typed, so the stored domain is the one
-                // that passed the test, not the raw input.
-                Model.CurrDomainFilter.Domain = obj;
-                Model.AddDomainFilter(m_eCurrentFiltersType);
                 textBoxDomain.Text = string.Empty;
                 textBoxComment.Text = string.Empty;
                 // The inputs are reset only on success, so a failed entry stays on screen for
@@ -477,7 +532,7 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
             }
         }
 
-        private void Model_OnAddDomainTestResult(bool success, string obj)
+        protected void Model_OnAddDomainTestResult(bool success, string obj)
         {
             // The test result may be raised off the UI thread, so it is marshalled with
             // BeginInvoke. If the handle is not yet created, the result is dropped and nothing is
@@ -487,23 +542,14 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
 
         private void buttonAdd_Click(object sender, EventArgs e)
         {
-            // The action is set before RunTest so the result is handled as an add-domain result.
-            TestFilterModel.FilterAction = TestFilterAction.AddDomain;
-            // The test runs only after local validation passes. A failed validation starts no
-            // test, and the inputs are left as they are.
-            if (Model.ValidateDomainFilter(Model.CurrDomainFilter))
-            {
-                TestFilterModel.RunTest(new string[] { Model.CurrDomainFilter.Domain });
-            }
+            TestCurrentFilter();
         }
 
         private void buttonEdit_Click(object sender, EventArgs e)
         {
             // Relies on a selected row. The Edit and Delete buttons are disabled while the shown
             // list is empty.
-            DomainFilterModel filter = dataGridViewFilters.SelectedRows[0].DataBoundItem as DomainFilterModel;
-            EditDomainFilterDialog dialog = new EditDomainFilterDialog(filter, Model);
-            if (dialog.ShowDialog() == DialogResult.OK)
+            if (EditFilter(dataGridViewFilters.SelectedRows[0].DataBoundItem))
             {
                 RefreshDataSource();
             }
@@ -512,7 +558,7 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
         private void buttonDelete_Click(object sender, EventArgs e)
         {
             int index = dataGridViewFilters.SelectedRows[0].Index;
-            Model.RemoveDomainFilter(dataGridViewFilters.SelectedRows[0].DataBoundItem as DomainFilterModel, m_eCurrentFiltersType);
+            RemoveFilter(dataGridViewFilters.SelectedRows[0].DataBoundItem, m_eCurrentFiltersType);
             // The index was read before removal. If it now equals the row count, the last row was
             // deleted, so the row above it is selected.
             if (index == dataGridViewFilters.Rows.Count && dataGridViewFilters.Rows.Count > 0)
@@ -524,24 +570,24 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
 
         private void buttonClearAll_Click(object sender, EventArgs e)
         {
-            Model.ClearAllDomainFilters(m_eCurrentFiltersType);
+            ClearAllFilters(m_eCurrentFiltersType);
             RefreshDataSource();
         }
 
-        private void RefreshDataSource()
+        protected void RefreshDataSource()
         {
             // Clearing the source first forces a full rebind so the grid shows changes made to the
             // list in place. Each assignment raises DataSourceChanged, which re-evaluates the
             // button state.
             dataGridViewFilters.DataSource = null;
-            dataGridViewFilters.DataSource = m_eCurrentFiltersType == FilterBeahviour.Include ? Model.IncludedDomains : Model.ExcludedDomains;
+            dataGridViewFilters.DataSource = Filters(m_eCurrentFiltersType);
         }
 
         private void toggleButtonFiltersType_OnSelectionChange(object sender, EventArgs e)
         {
             // The left toggle button means Include and the right one means Exclude.
             m_eCurrentFiltersType = toggleButtonFiltersType.SelectedButton == ToggleButton.Buttons.Left ? FilterBeahviour.Include : FilterBeahviour.Exclude;
-            dataGridViewFilters.DataSource = m_eCurrentFiltersType == FilterBeahviour.Include ? Model.IncludedDomains : Model.ExcludedDomains;
+            dataGridViewFilters.DataSource = Filters(m_eCurrentFiltersType);
             labelExcludeDescription.Visible = m_eCurrentFiltersType == FilterBeahviour.Exclude;
             labelIncludeDescription.Visible = m_eCurrentFiltersType == FilterBeahviour.Include;
         }
@@ -549,8 +595,7 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
         private void dataGridViewFilters_SelectionChanged(object sender, EventArgs e)
         {
             // Buttons follow the count of the list shown, not the current selection.
-            enableFiltersEditAndRemoval((m_eCurrentFiltersType == FilterBeahviour.Include && Model.IncludedDomains.Count > 0)
-                || (m_eCurrentFiltersType == FilterBeahviour.Exclude && Model.ExcludedDomains.Count > 0));
+            enableFiltersEditAndRemoval(Filters(m_eCurrentFiltersType).Count > 0);
         }
 
         private void enableFiltersEditAndRemoval(bool a_bEnable)
@@ -564,7 +609,7 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
         {
             // Editing the domain clears any error left by a previous test.
             errorProvider.SetError(textBoxDomain, string.Empty);
-            Model.CurrDomainFilter.Domain = textBoxDomain.Text;
+            SetCurrentFilter(textBoxDomain.Text, textBoxComment.Text, checkBoxRegex.Checked);
         }
 
         private void dataGridViewFilters_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -589,11 +634,11 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
                 // The regex cell still holds the value from before the click. A false IsRegex
                 // therefore means the box is being ticked, and only then must the domain compile
                 // as a regex. Unticking always goes through.
-                if (!(dataGridViewFilters.Rows[e.RowIndex].DataBoundItem as DomainFilterModel).IsRegex && !DomainFilterModel.ValidateRegex((dataGridViewFilters.Rows[e.RowIndex].DataBoundItem as DomainFilterModel).Domain))
+                if (!RegexAllowed(dataGridViewFilters.Rows[e.RowIndex].DataBoundItem))
                 {
                     dataGridViewFilters.CancelEdit();
                     new MessageDlg("Regex Error", "Failed to edit the selected filter",
-                        "Filter: " + (dataGridViewFilters.Rows[e.RowIndex].DataBoundItem as DomainFilterModel).Domain + Environment.NewLine + "Reason: Regex must be legal and contain at least one alphanumeric character (a-z,0-9)",
+                        "Filter: " + dataGridViewFilters.Rows[e.RowIndex].Cells[ColumnDomain.Index].Value + Environment.NewLine + "Reason: Regex must be legal and contain at least one alphanumeric character (a-z,0-9)",
                         MessageDlgButtons.OK, MessageDlgType.Error).ShowDialog();
                 }
                 else
@@ -608,12 +653,79 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
         private void checkBoxRegex_CheckedChanged(object sender, EventArgs e)
         {
             errorProvider.SetError(textBoxDomain, string.Empty);
-            Model.CurrDomainFilter.IsRegex = checkBoxRegex.Checked;
+            SetCurrentFilter(textBoxDomain.Text, textBoxComment.Text, checkBoxRegex.Checked);
         }
 
         private void textBoxComment_TextChanged(object sender, EventArgs e)
         {
-            Model.CurrDomainFilter.Comment = textBoxComment.Text;
+            SetCurrentFilter(textBoxDomain.Text, textBoxComment.Text, checkBoxRegex.Checked);
         }
+
+        #region Filter kind
+
+        protected virtual IList Filters(FilterBeahviour a_eBehaviour)
+        {
+            return a_eBehaviour == FilterBeahviour.Include ? Model.IncludedDomains : Model.ExcludedDomains;
+        }
+
+        protected virtual void SetCurrentFilter(string a_sFilter, string a_sComment, bool a_bRegex)
+        {
+            Model.CurrDomainFilter.Domain = a_sFilter;
+            Model.CurrDomainFilter.Comment = a_sComment;
+            Model.CurrDomainFilter.IsRegex = a_bRegex;
+        }
+
+        /// <summary>
+        /// Validates the typed entry and has the service test it; the result comes back through
+        /// HandleTestResult.
+        /// </summary>
+        protected virtual void TestCurrentFilter()
+        {
+            // The action is set before RunTest so the result is handled as an add-domain result.
+            TestFilterModel.FilterAction = TestFilterAction.AddDomain;
+            // The test runs only after local validation passes. A failed validation starts no
+            // test, and the inputs are left as they are.
+            if (Model.ValidateDomainFilter(Model.CurrDomainFilter))
+            {
+                TestFilterModel.RunTest(new string[] { Model.CurrDomainFilter.Domain });
+            }
+        }
+
+        protected virtual bool AddCurrentFilter(string a_sTested, FilterBeahviour a_eBehaviour)
+        {
+            // The tested string replaces whatever was typed, so the stored domain is the one
+            // that passed the test, not the raw input.
+            Model.CurrDomainFilter.Domain = a_sTested;
+            return Model.AddDomainFilter(a_eBehaviour);
+        }
+
+        protected virtual bool EditFilter(object a_Filter)
+        {
+            DomainFilterModel filter = a_Filter as DomainFilterModel;
+            EditDomainFilterDialog dialog = new EditDomainFilterDialog(filter, Model);
+            return dialog.ShowDialog() == DialogResult.OK;
+        }
+
+        protected virtual void RemoveFilter(object a_Filter, FilterBeahviour a_eBehaviour)
+        {
+            Model.RemoveDomainFilter(a_Filter as DomainFilterModel, a_eBehaviour);
+        }
+
+        protected virtual void ClearAllFilters(FilterBeahviour a_eBehaviour)
+        {
+            Model.ClearAllDomainFilters(a_eBehaviour);
+        }
+
+        /// <summary>
+        /// Whether the entry's regex box may be ticked: unticking always may, ticking only when
+        /// the entry compiles as a regex.
+        /// </summary>
+        protected virtual bool RegexAllowed(object a_Filter)
+        {
+            DomainFilterModel filter = a_Filter as DomainFilterModel;
+            return filter.IsRegex || DomainFilterModel.ValidateRegex(filter.Domain);
+        }
+
+        #endregion
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using IDCollectorGUI.UI_Infrastructure;
@@ -12,13 +13,8 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
     {
         private bool m_bRebindingDomains = false;
         public DomainsDialog()
+            : this("Domain")
         {
-            InitializeComponent();
-
-            // Only the Name and Comment columns defined in the designer are shown, not every
-            // property of the bound items.
-            dataGridViewDomainsList.AutoGenerateColumns = false;
-
             DomainsManager.Instance.OnDomainsChange += new EventHandler(DomainsManager_OnDomainsChange);
             DomainsManager.Instance.OnDeleteDomainFailure += new EventHandler(Instance_OnDeleteDomainFailure);
             DomainsManager.Instance.OnPipeError += (x => PipeErrorNotifier.RaiseNotification(this, x));
@@ -27,7 +23,32 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
             UpdateDomains();
         }
 
+        /// <summary>
+        /// The same list of names and comments with New, Edit and Delete, for another kind of
+        /// item: QueryPoolsDialog, FiltersListDialog and SyslogParsersDialog override Items, the
+        /// New and Edit handlers and DeleteItem, and call UpdateDomains once their manager is set.
+        /// </summary>
+        protected DomainsDialog(string a_sItemKind)
+        {
+            InitializeComponent();
+
+            // Only the Name and Comment columns defined in the designer are shown, not every
+            // property of the bound items.
+            dataGridViewDomainsList.AutoGenerateColumns = false;
+
+            m_sItemKind = a_sItemKind;
+            labelDialogTitle.Text = a_sItemKind + "s";
+            toolTip.SetToolTip(buttonNewServer, "New " + a_sItemKind);
+            toolTip.SetToolTip(buttonEditServer, "Edit " + a_sItemKind);
+            toolTip.SetToolTip(buttonDeleteServer, "Delete " + a_sItemKind);
+        }
+
         void Instance_OnDeleteDomainFailure(object sender, EventArgs e)
+        {
+            ShowDeleteFailure("Domain is currently being used");
+        }
+
+        protected void ShowDeleteFailure(string a_sReason)
         {
             if (this.IsHandleCreated)
             {
@@ -38,13 +59,13 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
                 {
                     // The name is read when the message is shown, so it is whatever domain is
                     // selected at that moment.
-                    new MessageDlg("Can not delete domain", "Domain is currently being used", "Domain Name: " + sSelectedDomain, MessageDlgButtons.OK).ShowDialog();
+                    new MessageDlg("Can not delete " + m_sItemKind.ToLower(), a_sReason, m_sItemKind + " Name: " + sSelectedDomain, MessageDlgButtons.OK).ShowDialog();
                 });
             }
 
         }
 
-        void DomainsManager_OnDomainsChange(object sender, EventArgs e)
+        protected void DomainsManager_OnDomainsChange(object sender, EventArgs e)
         {
             if (this.IsHandleCreated)
             {
@@ -60,7 +81,16 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
 
         #region Data Binding
 
-        private void UpdateDomains()
+        /// <summary>
+        /// The listed items, each with a Name and a Comment. A fresh list on every call, so that
+        /// the grid rebinds even when the manager changed its own list in place.
+        /// </summary>
+        protected virtual IList Items
+        {
+            get { return (IList)DomainsManager.Instance.Domains; }
+        }
+
+        protected void UpdateDomains()
         {
             dataGridViewDomainsList.ClearSelection();
 
@@ -68,9 +98,9 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
             // stops that handler from overwriting sSelectedDomain before the previous selection is
             // restored below.
             m_bRebindingDomains = true;
-            dataGridViewDomainsList.DataSource = DomainsManager.Instance.Domains;
+            dataGridViewDomainsList.DataSource = Items;
 
-            if (DomainsManager.Instance.Domains.Count > 0)
+            if (dataGridViewDomainsList.Rows.Count > 0)
             {
                 DataGridViewRow row = null;
                 try
@@ -85,7 +115,7 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
                 }
                 catch
                 {
-                    sSelectedDomain = DomainsManager.Instance.Domains[0].Name;
+                    sSelectedDomain = (string)dataGridViewDomainsList.Rows[0].Cells["ColumnName"].Value;
                 }
             }
 
@@ -93,7 +123,7 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
 
             // Edit and delete act on sSelectedDomain, so they stay disabled while the list is
             // empty.
-            enableDomainChanges(DomainsManager.Instance.Domains.Count > 0);
+            enableDomainChanges(dataGridViewDomainsList.Rows.Count > 0);
         }
 
         private void enableDomainChanges(bool a_bEnable)
@@ -106,7 +136,7 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
 
         #region Buttons Events
 
-        private void buttonNewServer_Click(object sender, EventArgs e)
+        protected virtual void buttonNewServer_Click(object sender, EventArgs e)
         {
             AddDomainDlg dlg = new AddDomainDlg();
             if (dlg.ShowDialog() == DialogResult.OK)
@@ -119,7 +149,7 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
             DomainsManager.Instance.DeleteTestADs();
         }
 
-        private void buttonEditServer_Click(object sender, EventArgs e)
+        protected virtual void buttonEditServer_Click(object sender, EventArgs e)
         {
             AddDomainDlg dlg = new AddDomainDlg(sSelectedDomain);
             if (dlg.ShowDialog() == DialogResult.OK)
@@ -131,20 +161,26 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
             DomainsManager.Instance.DeleteTestADs();
         }
 
-        private void buttonDeleteServer_Click(object sender, EventArgs e)
+        protected virtual void buttonDeleteServer_Click(object sender, EventArgs e)
         {
-            MessageDlg warningDlg = new MessageDlg("Delete Domain", "Are you sure you want to delete the domain?", "Domain Name: " + sSelectedDomain, MessageDlgButtons.YesNo);
+            MessageDlg warningDlg = new MessageDlg("Delete " + m_sItemKind, "Are you sure you want to delete the " + m_sItemKind.ToLower() + "?", m_sItemKind + " Name: " + sSelectedDomain, MessageDlgButtons.YesNo);
             if (warningDlg.ShowDialog() == DialogResult.OK)
             {
-                DomainsManager.Instance.DeleteDomain(sSelectedDomain);
+                DeleteItem(sSelectedDomain);
             }
+        }
+
+        protected virtual void DeleteItem(string a_sName)
+        {
+            DomainsManager.Instance.DeleteDomain(a_sName);
         }
 
         #endregion
 
         #region Global Vars
 
-        private string sSelectedDomain;
+        protected string sSelectedDomain;
+        private string m_sItemKind;
 
         #endregion
 

@@ -110,6 +110,14 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
 		{
+            // An unchanged group and regex flag need no new test, and validating them would find
+            // the entry itself and call it a duplicate.
+            if (m_cloneModel.Group == m_origModel.Group && m_cloneModel.IsRegex == m_origModel.IsRegex)
+            {
+                HandleTestResult(true, m_cloneModel.Group);
+                return;
+            }
+
             if (m_Manager.ValidateGroupFilter(m_cloneModel) == true)
             {
                 TestFilterModel.RunTest(new string[] { m_cloneModel.Group });
