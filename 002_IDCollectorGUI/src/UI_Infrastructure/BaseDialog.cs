@@ -13,10 +13,42 @@ namespace IDCollectorGUI.UI_Infrastructure
     public partial class BaseDialog : Form
     {
         private Point m_DragStart;
+        private bool m_bOkClickRunning;
+        private bool m_bLastOkHandlerAdded;
+        private DialogResult m_eOkClickResult;
 
         public BaseDialog()
         {
             InitializeComponent();
+            buttonOK.Click += (s, e) => { m_bOkClickRunning = true; m_eOkClickResult = DialogResult.OK; };
+        }
+
+        /// <summary>
+        /// Under Mono, setting Form.DialogResult while the dialog is shown closes it at once, even
+        /// when an OK handler then sets None to keep it open. While the OK button's handlers run,
+        /// the result is therefore only noted, and applied after the last of them.
+        /// </summary>
+        public new DialogResult DialogResult
+        {
+            get { return m_bOkClickRunning ? m_eOkClickResult : base.DialogResult; }
+            set
+            {
+                if (m_bOkClickRunning)
+                    m_eOkClickResult = value;
+                else
+                    base.DialogResult = value;
+            }
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            // Subscribed here, after the subclasses' own OK handlers.
+            if (!m_bLastOkHandlerAdded)
+            {
+                m_bLastOkHandlerAdded = true;
+                buttonOK.Click += (s, ev) => { m_bOkClickRunning = false; DialogResult = m_eOkClickResult; };
+            }
+            base.OnLoad(e);
         }
 
         private void panelDialogTitle_MouseDown(object sender, MouseEventArgs e)
