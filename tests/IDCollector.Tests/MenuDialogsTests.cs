@@ -15,9 +15,15 @@ using Xunit;
 namespace IDCollector.Tests
 {
     /// <summary>The menu's dialogs and the managers behind them, against the service stand-in.</summary>
+    [Collection("Program")]
     public class MenuDialogsTests
     {
-        static MenuDialogsTests() { TestEnvironment.Init(); }
+        static MenuDialogsTests()
+        {
+            TestEnvironment.Init();
+            // The main window builds the models, and with them the service pipe, before any menu.
+            _ = TestEnvironment.Model;
+        }
 
         private static DataManipulator DM { get { return DataManipulator.Instance; } }
 
@@ -34,11 +40,12 @@ namespace IDCollector.Tests
             {
                 try { steps(); }
                 catch (Exception ex) { failure = ExceptionDispatchInfo.Capture(ex); }
-                dialog.BeginInvoke(new Action(() =>
-                {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                        open.Close();
-                }));
+                if (dialog.IsHandleCreated)
+                    dialog.BeginInvoke(new Action(() =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                            open.Close();
+                    }));
             });
             dialog.ShowDialog();
             failure?.Throw();
@@ -166,6 +173,35 @@ namespace IDCollector.Tests
             Assert.Equal("svc-.*", saved.IncludedIdentities.Single().Identity);
             Assert.Equal("corp", saved.IncludedDomains.Single().Domain);
             Assert.Equal("Domain Admins", saved.IncludedGroups.Single().Group);
+        }
+
+        /// <summary>Types the entry's new values into its edit dialog and confirms them.</summary>
+        private static void Edit(EditDomainFilterDialog edit, string filter, string comment)
+        {
+            using (edit)
+                Drive(edit, () =>
+                {
+                    Ui(edit, () => Find<TextBox>(edit, "textBoxDomain").Text = filter);
+                    Ui(edit, () => Find<TextBox>(edit, "textBoxComment").Text = comment);
+                    Click(edit, "buttonOK");
+                    Assert.True(TestEnvironment.WaitFor(() => edit.DialogResult == DialogResult.OK));
+                });
+        }
+
+        [Fact]
+        public void EntryEditDialogsTestNewValuesAndTakeACommentAlone()
+        {
+            TestEnvironment.StartService();
+            var filter = new FiltersModel();
+            var identity = new IdentityFilterModel { Identity = "svc-a" };
+            var domain = new DomainFilterModel { Domain = "corp" };
+            filter.IncludedIdentities.Add(identity);
+            filter.IncludedDomains.Add(domain);
+
+            Edit(new EditIdentityFilterDialog(identity, filter), "svc-b", "");
+            Edit(new EditDomainFilterDialog(domain, filter), "corp", "comment only");
+            Assert.Equal("svc-b", identity.Identity);
+            Assert.Equal("comment only", domain.Comment);
         }
 
         [Fact]
