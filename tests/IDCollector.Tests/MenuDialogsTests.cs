@@ -40,12 +40,18 @@ namespace IDCollector.Tests
             {
                 try { steps(); }
                 catch (Exception ex) { failure = ExceptionDispatchInfo.Capture(ex); }
-                if (dialog.IsHandleCreated)
+                try
+                {
                     dialog.BeginInvoke(new Action(() =>
                     {
                         foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToList())
                             open.Close();
                     }));
+                }
+                catch (InvalidOperationException)
+                {
+                    // The dialog closed itself.
+                }
             });
             dialog.ShowDialog();
             failure?.Throw();
@@ -131,12 +137,17 @@ namespace IDCollector.Tests
             }
         }
 
-        /// <summary>Shows the filter editor's page of that kind and adds the entry as the user does.</summary>
-        private static DomainFilterPage AddEntry(AddEditFilterDialog editor, string kind, string entry)
+        /// <summary>Shows the filter editor's page of that kind, as its side button does.</summary>
+        private static DomainFilterPage ShowPage(AddEditFilterDialog editor, string kind)
         {
             CheckBox side = Find<CheckBox>(editor, "checkBox" + kind + "Filter");
             Ui(side, () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(side, new object[] { EventArgs.Empty }));
-            DomainFilterPage page = Ui(editor, () => editor.Controls.Find("multiPagePanel1", true).Single().Controls.OfType<DomainFilterPage>().Single(p => p.Visible));
+            return Ui(editor, () => editor.Controls.Find("multiPagePanel1", true).Single().Controls.OfType<DomainFilterPage>().Single(p => p.Visible));
+        }
+
+        private static DomainFilterPage AddEntry(AddEditFilterDialog editor, string kind, string entry)
+        {
+            DomainFilterPage page = ShowPage(editor, kind);
             Ui(page, () => Find<TextBox>(page, "textBoxDomain").Text = entry);
             Click(page, "buttonAdd");
             return page;
@@ -175,33 +186,32 @@ namespace IDCollector.Tests
             Assert.Equal("Domain Admins", saved.IncludedGroups.Single().Group);
         }
 
-        /// <summary>Types the entry's new values into its edit dialog and confirms them.</summary>
-        private static void Edit(EditDomainFilterDialog edit, string filter, string comment)
+        /// <summary>Opens the edit dialog of the page's first entry, types new values and confirms them.</summary>
+        private static void EditEntry(AddEditFilterDialog editor, string kind, string filter, string comment)
         {
-            using (edit)
-                Drive(edit, () =>
-                {
-                    Ui(edit, () => Find<TextBox>(edit, "textBoxDomain").Text = filter);
-                    Ui(edit, () => Find<TextBox>(edit, "textBoxComment").Text = comment);
-                    Click(edit, "buttonOK");
-                    Assert.True(TestEnvironment.WaitFor(() => edit.DialogResult == DialogResult.OK));
-                });
+            DomainFilterPage page = ShowPage(editor, kind);
+            Click(page, "buttonEdit");
+            EditDomainFilterDialog edit = WaitForDialog<EditDomainFilterDialog>(editor);
+            Ui(edit, () => Find<TextBox>(edit, "textBoxDomain").Text = filter);
+            Ui(edit, () => Find<TextBox>(edit, "textBoxComment").Text = comment);
+            Click(edit, "buttonOK");
+            // The page shows the entry's new values once the dialog closed with OK.
+            Assert.True(TestEnvironment.WaitFor(() => Rows(page, 1).Contains(filter) && Rows(page, 2).Contains(comment)), kind);
         }
 
         [Fact]
-        public void EntryEditDialogsTestNewValuesAndTakeACommentAlone()
+        public void EntriesEditedOnTheirPagesAreTestedAndACommentAloneIsTaken()
         {
             TestEnvironment.StartService();
-            var filter = new FiltersModel();
-            var identity = new IdentityFilterModel { Identity = "svc-a" };
-            var domain = new DomainFilterModel { Domain = "corp" };
-            filter.IncludedIdentities.Add(identity);
-            filter.IncludedDomains.Add(domain);
-
-            Edit(new EditIdentityFilterDialog(identity, filter), "svc-b", "");
-            Edit(new EditDomainFilterDialog(domain, filter), "corp", "comment only");
-            Assert.Equal("svc-b", identity.Identity);
-            Assert.Equal("comment only", domain.Comment);
+            var filter = new FiltersModel { Name = "edited filter" };
+            filter.IncludedIdentities.Add(new IdentityFilterModel { Identity = "svc-a" });
+            filter.IncludedDomains.Add(new DomainFilterModel { Domain = "corp" });
+            using (var editor = new AddEditFilterDialog(filter, false))
+                Drive(editor, () =>
+                {
+                    EditEntry(editor, "Identity", "svc-b", "");
+                    EditEntry(editor, "Domain", "corp", "comment only");
+                });
         }
 
         [Fact]
@@ -217,7 +227,7 @@ namespace IDCollector.Tests
                     Select(list, "Global");
                     Click(list, "buttonDeleteServer");
                     MessageDlg refusal = WaitForDialog<MessageDlg>(list);
-                    Assert.Equal("Cannot delete global filter", Find<Label>(refusal, "labelQuestion").Text);
+                    Assert.Equal("Cannot delete global filter", Ui(refusal, () => Find<Label>(refusal, "labelQuestion").Text));
                 });
 
             Assert.Contains(filters.FiltersList, f => f.Name == "Global");
