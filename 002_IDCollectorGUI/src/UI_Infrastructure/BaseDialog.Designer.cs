@@ -95,10 +95,10 @@ namespace IDCollectorGUI.UI_Infrastructure
             // 
             // panelContent
             // 
-            this.panelContent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelContent.BackColor = System.Drawing.Color.White;
             this.panelContent.Controls.Add(this.panelMainRegion);
             this.panelContent.Controls.Add(this.panel1);
+            this.panelContent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelContent.Location = new System.Drawing.Point(4, 30);
             this.panelContent.Name = "panelContent";
             this.panelContent.Size = new System.Drawing.Size(434, 371);
@@ -158,11 +158,11 @@ namespace IDCollectorGUI.UI_Infrastructure
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(78)))), ((int)(((byte)(106)))));
             this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(442, 401);
-            this.Padding = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.Controls.Add(this.panelContent);
             this.Controls.Add(this.panelDialogTitle);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "BaseDialog";
+            this.Padding = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "BaseDialog";
