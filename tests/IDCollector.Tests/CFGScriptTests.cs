@@ -26,7 +26,7 @@ namespace IDCollector.Tests
         [Fact]
         public void ExportThenImportIntoAnEmptyFolderGivesBackTheSameFiles()
         {
-            string source = NewFolder(), target = NewFolder(), file = Path.Combine(TestEnvironment.ConfigFolder, Guid.NewGuid() + ".idc");
+            string source = NewFolder(), target = NewFolder(), file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".idc");
             string profiles = "(\n\t: (\n\t\t:name (pool1)\n\t\t:domain_controllers (\n\t\t\t: (\n\t\t\t\t:Address (10.0.0.1)\n\t\t\t)\n\t\t)\n\t)\n)\n";
             string logon = "(\n\t: (\n\t\t:name (10)\n\t\t:val (True)\n\t)\n)\n";
             InFolder(source, () =>
@@ -46,7 +46,7 @@ namespace IDCollector.Tests
         [Fact]
         public void ImporterDropsInvalidKeysAndShortBodies()
         {
-            string target = NewFolder(), file = Path.Combine(TestEnvironment.ConfigFolder, Guid.NewGuid() + ".idc");
+            string target = NewFolder(), file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".idc");
             File.WriteAllText(file, "bad/../Key\n: (\n:a (1)\n)\nShort\n: (\n)\nGood\n: (\n:a (1)\n)\n");
             InFolder(target, () => Assert.Equal(Result.SUCCEEDED, new Importer(file).res));
 

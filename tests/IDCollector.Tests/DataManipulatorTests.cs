@@ -83,7 +83,7 @@ namespace IDCollector.Tests
         [Fact]
         public void ExportedThenImportedConfigurationGivesTheSameQueryPools()
         {
-            string file = Path.Combine(TestEnvironment.ConfigFolder, Guid.NewGuid() + ".idc");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".idc");
             DM.saveQueryPools(new List<QueryPoolModel> { Pool("exported", "10.9.9.9") });
             Assert.Equal(Result.SUCCEEDED, new Exporter(file).res);
 

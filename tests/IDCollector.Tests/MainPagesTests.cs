@@ -61,7 +61,7 @@ namespace IDCollector.Tests
         public void ExportWritesOneRowPerAssociation()
         {
             FeedAndRefresh("192.0.2.53,erin,ws4,corp,1700000400", "192.0.2.54,frank,,corp,1700000500");
-            string file = Path.Combine(TestEnvironment.ConfigFolder, "logins.csv");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
 
             Logins.ExportCSV(file);
             string[] rows = null;
