@@ -80,6 +80,7 @@ namespace CFGScript
                         sw.Write(line + "\n");
                         line = sr.ReadLine();
                     }
+                    sr.Close();
                 }
             }
 

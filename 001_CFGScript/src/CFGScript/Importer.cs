@@ -96,6 +96,7 @@ namespace CFGScript
                 }
                 // create file with last key
                 createFile(key, lines);
+                file.Close();
 
                 res = Result.SUCCEEDED;
             }
