@@ -121,10 +121,16 @@ namespace IDCollector.Tests
             return s_Dialogs.ToList();
         }
 
+        /// <summary>Each row of the grid as the two cells' texts.</summary>
+        private static List<string> Rows(string pageType, string grid, int cell1, int cell2)
+        {
+            return Find<DataGridView>(pageType, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[cell1].Value + " " + r.Cells[cell2].Value).ToList();
+        }
+
         private static void SetAlias(Form dialog)
         {
-            dialog.Controls.Find("textBoxDomainOrigin", true).Single().Text = "corp";
-            dialog.Controls.Find("textBoxDomainTranslation", true).Single().Text = "corp.example.com";
+            dialog.Controls.Find("textBoxDomainOrigin", true).Single().Text = "adv";
+            dialog.Controls.Find("textBoxDomainTranslation", true).Single().Text = "adv.example.com";
         }
 
         /// <summary>Edits one or more settings on each page; v picks one of two sets of values.</summary>
@@ -170,24 +176,26 @@ namespace IDCollector.Tests
             Assert.True(Find<CheckBox>("ISEPage", "checkBoxFilterEmptySecurityGroups").Checked);
             Assert.Equal(50, Find<NumericUpDown>("eDirectoryPage", "numericQueryInterval").Value);
             Assert.Equal(7, Find<NumericUpDown>("LoginsMonitorSettingsPage", "numericUpDownMonitorTime").Value);
-            DataGridView aliases = Find<DataGridView>("DomainNameDictionaryPage", "dataGridViewAlias");
-            Assert.Equal(new object[] { "corp", "corp.example.com" }, new[] { aliases.Rows[0].Cells[1].Value, aliases.Rows[0].Cells[2].Value });
+            Assert.Contains("adv adv.example.com", Rows("DomainNameDictionaryPage", "dataGridViewAlias", 1, 2));
             Assert.True(Find<CheckBox>("ActiveDirectoryDiscoveryPage", "checkBoxIsPeriodicDcDiscoveryEnabled").Checked);
             Assert.Equal("10.0.0.9", Find<TextBox>("ActiveDirectoryDiscoveryPage", "textBoxIgnoreList").Text);
-            DataGridView dcs = Find<DataGridView>("ActiveDirectoryDiscoveryPage", "dataGridViewPeriodicDcDiscoveryDomainsList");
-            Assert.Equal("dc1.corp.example.com", dcs.Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
+            Assert.Contains("corp.example.com dc1.corp.example.com", Rows("ActiveDirectoryDiscoveryPage", "dataGridViewPeriodicDcDiscoveryDomainsList", 0, 1));
             Assert.True(Find<RadioButton>("DirectorySyncSettingsPage", "radioButtonAll").Checked);
 
             // Collect runs a script at a Windows path, missing here.
             Open("Debugging");
             Click("DebuggingPage", "buttonCollectLogs");
             Assert.True(Find<Label>("DebuggingPage", "labelScriptMissing").Visible);
+
+            // Periodic discovery stays off for the other tests.
+            Find<CheckBox>("ActiveDirectoryDiscoveryPage", "checkBoxIsPeriodicDcDiscoveryEnabled").Checked = false;
+            Click(null, "buttonsaveChanges");
+            Assert.False(Page.UnsavedCfgChanges);
         }
 
         private static List<string> ActivityLog()
         {
-            return Find<DataGridView>("ActivityLogPage", "dataGridViewLog").Rows.Cast<DataGridViewRow>()
-                .Select(r => r.Cells[1].Value + " " + r.Cells[2].Value).ToList();
+            return Rows("ActivityLogPage", "dataGridViewLog", 1, 2);
         }
 
         [Fact]
@@ -246,6 +254,7 @@ namespace IDCollector.Tests
                 Answering(2, model.sendFullSync).OrderBy(x => x));
             Assert.True(TestEnvironment.WaitFor(() => ResCFGWrapper.getDSSStats().Contains("Full sync completed")));
             Assert.Equal("Error | This action cannot be completed at this time." + Environment.NewLine + "A full sync is permitted once every hour.", FullSync());
+            ChangeDssServers("()");
         }
     }
 }
