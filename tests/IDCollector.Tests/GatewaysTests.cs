@@ -35,14 +35,14 @@ namespace IDCollector.Tests
         }
 
         /// <summary>Add › Security Gateway, then OK: the dialog validates, the page saves.</summary>
-        private static void AddGateway(string name, string ip)
+        internal static void AddGateway(string name, string ip)
         {
             Assert.True(NewGateway(name, ip, "secret").ValidateServerDetails());
             Gateways.SaveNewServer();
         }
 
         /// <summary>Refreshes the list as the page's timer does until the named server meets the condition.</summary>
-        private static IdentityServerModel Listed(string name, Func<IdentityServerModel, bool> condition)
+        internal static IdentityServerModel Listed(string name, Func<IdentityServerModel, bool> condition)
         {
             IdentityServerModel server = null;
             Assert.True(TestEnvironment.WaitFor(() =>

@@ -22,7 +22,7 @@ namespace IDCollector.Tests
             IDCLibApi.Init();
         }
 
-        private static T Take<T>(BlockingCollection<T> items, int timeoutMs = 10000)
+        internal static T Take<T>(BlockingCollection<T> items, int timeoutMs = 10000)
         {
             T item;
             Assert.True(items.TryTake(out item, timeoutMs), "nothing arrived in time");
@@ -106,28 +106,6 @@ namespace IDCollector.Tests
             Assert.NotEqual(before, ServicePid());
             Assert.False(Alive(before));
             Assert.True(Alive(ServicePid()));
-        }
-
-        [Fact]
-        public void ServiceWatcherReportsTheServiceOnAndThenOffAfterItStops()
-        {
-            TestEnvironment.StartService();
-            var states = new BlockingCollection<bool>();
-            ServiceWatcher watcher = ServiceWatcher.Instance;
-            watcher.OnServiceStateChange += states.Add;
-            watcher.Init();
-            try
-            {
-                Assert.True(Take(states));
-                TestEnvironment.Net("stop");
-                Assert.False(Take(states));
-            }
-            finally
-            {
-                watcher.Stop();
-                watcher.OnServiceStateChange -= states.Add;
-                TestEnvironment.StartService();
-            }
         }
     }
 }

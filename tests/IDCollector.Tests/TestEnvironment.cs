@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -9,8 +11,10 @@ using IDCollectorGUI.Utils.Data;
 using IDCollectorGUI.Utils.Log;
 using NAC.MANAGEDWRAPPER;
 using Xunit;
+using Xunit.Abstractions;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("IDCollector.Tests.MainWindowLast", "IDCollector.Tests")]
 
 namespace IDCollector.Tests
 {
@@ -24,6 +28,23 @@ namespace IDCollector.Tests
         public class StopServiceAtEnd : IDisposable
         {
             public void Dispose() { TestEnvironment.Net("stop"); }
+        }
+    }
+
+    /// <summary>
+    /// The tests that show the main window come last: its pages go on answering the shared
+    /// models' events after it is closed.
+    /// </summary>
+    [CollectionDefinition("Main window")]
+    public class MainWindowCollection : ICollectionFixture<ProgramCollection.StopServiceAtEnd>
+    {
+    }
+
+    public class MainWindowLast : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
+        {
+            return testCollections.OrderBy(c => c.DisplayName.Contains("Main window"));
         }
     }
 
