@@ -48,8 +48,11 @@ namespace IDCollector.Tests
             Action askUser = () => IDCLibApi.Instance.SendMessage(new PipeMsgWithParam<string>("AD",
                 pipeData.pipeSignalMessageIDs.IDC_MSG_GET_USERNAME_FOR_DOMAIN, "pipe.test", (msg, res, reply) => replies.Add(Tuple.Create(res, reply))));
 
-            askUser();
-            Assert.Equal(Tuple.Create(true, "PIPE\\admin"), Take(replies));
+            // Back to back, so that each reply arrives while the next message waits in the queue.
+            for (int i = 0; i < 20; i++)
+                askUser();
+            for (int i = 0; i < 20; i++)
+                Assert.Equal(Tuple.Create(true, "PIPE\\admin"), Take(replies));
 
             TestEnvironment.Net("stop");
             try

@@ -242,11 +242,11 @@ namespace IDCollectorGUI.Utils.Pipe
                         retVal = m_ServiceCommWrapper.sendGeneralStrMessage(ref res, msg.Topic, (int)msg.Message);
                     }
                 }
-                // Set before the match test, so on a timely reply the dequeuer moves on and may
-                // replace m_CurrentMsg; the callback only runs if this message is still the
-                // current one.
+                // Matched before the set: once set, the dequeuer moves on and may replace
+                // m_CurrentMsg. A reply after the timeout (m_CurrentMsg cleared) skips the callback.
+                bool bCurrent = msg == m_CurrentMsg;
                 m_MessgaeHandled.Set();
-                if (msg == m_CurrentMsg)
+                if (bCurrent)
                 {
                     Logger.Instance.EnqueueMessage(ELoggerMessageType.INFO, string.Format("Pipe msg {0} returned {1} with return value {2}", msg.Message.ToString(), res ? "successfuly" : "unsuccessfully", retVal), ELoggingMethod.This);
                     (msg as PipeMsg<string>).RaiseCallback(res, retVal);
@@ -278,8 +278,9 @@ namespace IDCollectorGUI.Utils.Pipe
                         retVal = m_ServiceCommWrapper.sendGeneralMessage(ref res, msg.Topic, (int)msg.Message);
                     }
                 }
+                bool bCurrent = msg == m_CurrentMsg;
                 m_MessgaeHandled.Set();
-                if (msg == m_CurrentMsg)
+                if (bCurrent)
                 {
                     Logger.Instance.EnqueueMessage(ELoggerMessageType.INFO, string.Format("Pipe msg {0} returned {1} with return value {2}", msg.Message.ToString(), res ? "successfuly" : "unsuccessfully", retVal), ELoggingMethod.This);
                     (msg as PipeMsg<bool>).RaiseCallback(res, retVal);
