@@ -29,12 +29,20 @@ namespace IDCService
         #region Identity servers
         private static string Enabled(string value) { return value == "1" || value.Equals("True", StringComparison.OrdinalIgnoreCase) ? "1" : "0"; }
 
-        /// <summary>A gateway record of setSourceInfo as the stored entry: every key present, ENABLED "1"/"0".</summary>
-        private static Fwset Gateway(Fwset record)
+        /// <summary>
+        /// A gateway record of setSourceInfo as the stored entry: every key present, ENABLED "1"/"0".
+        /// An edit of the gateway named oldName that leaves the shared secret empty keeps its stored one.
+        /// </summary>
+        private static Fwset Gateway(Fwset record, string oldName)
         {
             var entry = new Fwset("");
             foreach (string key in PdpKeys)
                 entry.Append(key, Leaf(V(record, key)));
+            if (V(entry, P.PDP_PARAMS_SET_SHARED_SECRET) == "" && !string.IsNullOrEmpty(oldName))
+            {
+                Fwset stored = Items(Load(ConfigStore.IdentityServers)).FirstOrDefault(g => V(g, P.PDP_PARAMS_SET_PDP_NAME) == oldName);
+                entry.Set(P.PDP_PARAMS_SET_SHARED_SECRET, Leaf(V(stored, P.PDP_PARAMS_SET_SHARED_SECRET)));
+            }
             entry.Set(P.PDP_PARAMS_SET_PDP_ENABLED, Leaf(Enabled(V(record, P.PDP_PARAMS_SET_PDP_ENABLED))));
             foreach (string key in new[] { P.PDP_PARAMS_SET_PDP_TRUSTED, P.PDP_PARAMS_SET_BC })
             {
@@ -55,7 +63,7 @@ namespace IDCService
         /// <summary>Adds the record's gateway, or replaces the one named oldName.</summary>
         private bool SavePdp(string oldName)
         {
-            Fwset entry = Gateway(Record());
+            Fwset entry = Gateway(Record(), oldName);
             string name = V(entry, P.PDP_PARAMS_SET_PDP_NAME);
             if (name == "" || name.StartsWith(Test))
                 return false;
@@ -100,9 +108,9 @@ namespace IDCService
         /// address is an IP, the certificate derived from the address is the trusted one, and a
         /// shared secret is given; a different stored fingerprint comes back as the new certificate.
         /// </summary>
-        private bool TestPdp()
+        private bool TestPdp(string oldName)
         {
-            Fwset entry = Gateway(Record());
+            Fwset entry = Gateway(Record(), oldName);
             string address = V(entry, P.PDP_PARAMS_SET_PDP_ADDRESS), fingerprint = Fingerprint(address), error = "";
             entry.Set(P.PDP_PARAMS_SET_PDP_NAME, Leaf(Test));
             if (!IsIP(address))

@@ -75,7 +75,7 @@ namespace IDCService
                 case Msg.DeleteDomain: return B(topic == "ISE" ? DeleteSource(topic, p) : DeleteDomain(p));
                 case Msg.DeleteDc: return B(DeleteSource(topic, p));
                 case Msg.AddManual: return B(AddManual(topic, p));
-                case Msg.TestPdp: return B(TestPdp());
+                case Msg.TestPdp: return B(TestPdp(p));
                 case Msg.CancelPdpWizard: return B(CancelPdpWizard(p));
                 case Msg.NewPdp: return B(SavePdp(null));
                 case Msg.UpdatePdp: return B(SavePdp(p));

@@ -142,6 +142,12 @@ namespace IDCollector.Tests
             var edit = (AddEditGatewayModel)Gateways.EditModel;
             edit.IdentityServer.Name = "gw new name";
             Assert.True(edit.ValidateServerDetails());
+            // The edit leaves the shared secret empty: the test and the save keep the stored one.
+            var statuses = new BlockingCollection<Status>();
+            edit.OnServerTestStatusUpdate += statuses.Add;
+            edit.TrustServer();
+            Assert.Equal(Status.TESTING, ServiceTests.Take(statuses, 35000));
+            Assert.Equal(Status.SUCCESS, ServiceTests.Take(statuses, 35000));
             Gateways.SaveServerChanges();
 
             Assert.Equal("192.0.2.22", Listed("gw new name", s => s != null).IPAddress);
