@@ -24,14 +24,13 @@ namespace NAC.MANAGEDWRAPPER
         #endregion
 
         #region Scalar settings
-        private static string Get(string key, string defaultValue) { return ConfigStore.GetValue(ConfigStore.CfgPath(ConfigStore.Settings), key, defaultValue); }
-        private static void Set(string key, object value) { ConfigStore.SetValue(ConfigStore.CfgPath(ConfigStore.Settings), key, value.ToString()); }
-        private static uint GetUInt(string key, uint defaultValue) { uint v; return uint.TryParse(Get(key, ""), out v) ? v : defaultValue; }
-        private static bool GetBool(string key, bool defaultValue) { bool v; return bool.TryParse(Get(key, ""), out v) ? v : defaultValue; }
-        private static string GetLoginEvent(string key, string defaultValue) { return ConfigStore.GetValue(ConfigStore.CfgPath(ConfigStore.LoginEventSettings), key, defaultValue); }
-        private static void SetLoginEvent(string key, object value) { ConfigStore.SetValue(ConfigStore.CfgPath(ConfigStore.LoginEventSettings), key, value.ToString()); }
-        private static uint GetLoginEventUInt(string key, uint defaultValue) { uint v; return uint.TryParse(GetLoginEvent(key, ""), out v) ? v : defaultValue; }
-        private static bool GetLoginEventBool(string key, bool defaultValue) { bool v; return bool.TryParse(GetLoginEvent(key, ""), out v) ? v : defaultValue; }
+        private const string LoginEvents = ConfigStore.LoginEventSettings;
+
+        /// <summary>A leaf of the settings file (Settings.cfg unless another is named), or the default.</summary>
+        private static string Get(string key, string defaultValue, string file = ConfigStore.Settings) { return ConfigStore.GetValue(ConfigStore.CfgPath(file), key, defaultValue); }
+        private static void Set(string key, object value, string file = ConfigStore.Settings) { ConfigStore.SetValue(ConfigStore.CfgPath(file), key, value.ToString()); }
+        private static uint GetUInt(string key, uint defaultValue, string file = ConfigStore.Settings) { uint v; return uint.TryParse(Get(key, "", file), out v) ? v : defaultValue; }
+        private static bool GetBool(string key, bool defaultValue, string file = ConfigStore.Settings) { bool v; return bool.TryParse(Get(key, "", file), out v) ? v : defaultValue; }
 
         public static uint getGUILoggerLevel() { return GetUInt("GUILoggerLevel", 2); }
         public static uint getGUILoggerMaxFileSize() { return GetUInt("GUILoggerMaxFileSize", 10240); }
@@ -53,18 +52,18 @@ namespace NAC.MANAGEDWRAPPER
         public static bool getExcludeMachinesSyslog() { return GetBool("ExcludeMachinesSyslog", false); }
         public static void setExcludeMachinesSyslog(bool value) { Set("ExcludeMachinesSyslog", value); }
 
-        public static uint getLoginEventExpTimeInMinutes() { return GetLoginEventUInt("ExpTimeInMinutes", 1440); }
-        public static void setLoginEventExpTimeInMinutes(uint value) { SetLoginEvent("ExpTimeInMinutes", value); }
-        public static uint getLoginEventCacheTTLInMinutes() { return GetLoginEventUInt("CacheTTLInMinutes", 60); }
-        public static void setLoginEventCacheTTLInMinutes(uint value) { SetLoginEvent("CacheTTLInMinutes", value); }
-        public static uint getLoginEventFlushPeriodInMinutes() { return GetLoginEventUInt("FlushPeriodInMinutes", 30); }
-        public static void setLoginEventFlushPeriodInMinutes(uint value) { SetLoginEvent("FlushPeriodInMinutes", value); }
-        public static uint getLoginEventMonitorTimeInMinutes() { return GetLoginEventUInt("MonitorTimeInMinutes", 5); }
-        public static void setLoginEventMonitorTimeInMinutes(uint value) { SetLoginEvent("MonitorTimeInMinutes", value); }
-        public static bool getLoginEventIsOn() { return GetLoginEventBool("IsOn", false); }
-        public static void setLoginEventIsOn(bool value) { SetLoginEvent("IsOn", value); }
-        public static bool getLoginEventIgnoreRevoked() { return GetLoginEventBool("IgnoreRevoked", false); }
-        public static void setLoginEventIgnoreRevoked(bool value) { SetLoginEvent("IgnoreRevoked", value); }
+        public static uint getLoginEventExpTimeInMinutes() { return GetUInt("ExpTimeInMinutes", 1440, LoginEvents); }
+        public static void setLoginEventExpTimeInMinutes(uint value) { Set("ExpTimeInMinutes", value, LoginEvents); }
+        public static uint getLoginEventCacheTTLInMinutes() { return GetUInt("CacheTTLInMinutes", 60, LoginEvents); }
+        public static void setLoginEventCacheTTLInMinutes(uint value) { Set("CacheTTLInMinutes", value, LoginEvents); }
+        public static uint getLoginEventFlushPeriodInMinutes() { return GetUInt("FlushPeriodInMinutes", 30, LoginEvents); }
+        public static void setLoginEventFlushPeriodInMinutes(uint value) { Set("FlushPeriodInMinutes", value, LoginEvents); }
+        public static uint getLoginEventMonitorTimeInMinutes() { return GetUInt("MonitorTimeInMinutes", 5, LoginEvents); }
+        public static void setLoginEventMonitorTimeInMinutes(uint value) { Set("MonitorTimeInMinutes", value, LoginEvents); }
+        public static bool getLoginEventIsOn() { return GetBool("IsOn", false, LoginEvents); }
+        public static void setLoginEventIsOn(bool value) { Set("IsOn", value, LoginEvents); }
+        public static bool getLoginEventIgnoreRevoked() { return GetBool("IgnoreRevoked", false, LoginEvents); }
+        public static void setLoginEventIgnoreRevoked(bool value) { Set("IgnoreRevoked", value, LoginEvents); }
 
         public static uint getIseKeepaliveInMinutes() { return GetUInt("IseKeepaliveInMinutes", 10); }
         public static void setIseKeepaliveInMinutes(uint value) { Set("IseKeepaliveInMinutes", value); }
