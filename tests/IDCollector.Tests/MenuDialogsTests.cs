@@ -167,6 +167,8 @@ namespace IDCollector.Tests
                     {
                         DomainFilterPage page = AddEntry(editor, entry.Split(':')[0], entry.Split(':')[1]);
                         Assert.True(TestEnvironment.WaitFor(() => Rows(page, 1).Contains(entry.Split(':')[1])), entry);
+                        CheckBox exclude = Find<CheckBox>(page, "checkBoxRight");
+                        Assert.True(Ui(page, () => exclude.Parent.ClientRectangle.Contains(exclude.Bounds)), "Exclude off its toggle");
                     }
 
                     // A pattern that doesn't compile fails the service's test: the page shows why

@@ -100,7 +100,7 @@ namespace IDCollectorGUI.UI_Infrastructure
             // ToggleButton
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.BackColor = System.Drawing.Color.FromArgb(38, 49, 67);
             this.Controls.Add(this.flowLayoutPanel);
             this.Name = "ToggleButton";
