@@ -5,7 +5,7 @@ namespace IDCollectorGUI.UI_Infrastructure
 {
     /// <summary>
     /// Tree view that draws parent nodes itself, with expand and collapse images; leaf nodes use
-    /// the default drawing.
+    /// the default drawing, except under Mono, which ignores DrawDefault here, so it draws them too.
     /// </summary>
     public class DesignedTreeView : TreeView
     {
@@ -53,7 +53,7 @@ namespace IDCollectorGUI.UI_Infrastructure
 
         private void this_DrawNode(object sender, DrawTreeNodeEventArgs e)
         {
-            if (e.Node.Nodes.Count > 0)
+            if (e.Node.Nodes.Count > 0 || System.Type.GetType("Mono.Runtime") != null)
             {
                 // The glyph is a square inset by 20% of the row height on each side: a 20 px row
                 // gives factor 4 and a 12x12 glyph.
@@ -78,7 +78,7 @@ namespace IDCollectorGUI.UI_Infrastructure
                 format.FormatFlags = StringFormatFlags.NoWrap;
                 format.Trimming = StringTrimming.None;
 
-                if (e.Node.IsExpanded)
+                if (e.Node.IsExpanded && e.Node.Nodes.Count > 0)
                 {
                     e.Graphics.DrawImage(Properties.Resources.pane_content_expanded, exmarkRect);
                 }
