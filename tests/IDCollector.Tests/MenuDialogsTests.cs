@@ -5,6 +5,7 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using IDCollectorGUI.Pages.Identity_Sources.Model;
+using IDCollectorGUI.Pages.Identity_Sources.View;
 using IDCollectorGUI.Pages.Menu_Dialogs.Model;
 using IDCollectorGUI.Pages.Menu_Dialogs.View;
 using IDCollectorGUI.UI_Infrastructure;
@@ -289,6 +290,32 @@ namespace IDCollector.Tests
                 SyslogParsersManager.Instance.OnDeleteParserFailure -= refused;
                 IDCLibApi.Instance.SendMessage(new PipeMsgWithParam<bool>("SYSLOG", pipeData.pipeSignalMessageIDs.IDC_MSG_DELETE_DC, "syslog.menu.test," + SyslogServerModel.SYSLOG_DEFAULT_PORT, (m, res, ret) => { }));
             }
+        }
+
+        [Fact]
+        public void SyslogServerTakesTheParserAddedWhileItsDialogIsOpen()
+        {
+            TestEnvironment.StartService();
+            SyslogParsersManager parsers = SyslogParsersManager.Instance;
+            foreach (SyslogParserModel parser in parsers.Parsers.ToList())
+                parsers.DeleteParser(parser);
+            Assert.True(TestEnvironment.WaitFor(() => parsers.Parsers.Count == 0));
+            var add = new AddEditSyslogServerModel(null);
+            add.SyslogServer.Name = "plus syslog";
+            add.SyslogServer.Host = "192.0.2.61";
+            using (var dialog = new AddSyslogServer(add))
+            {
+                Drive(dialog, () =>
+                {
+                    // What the dialog's "+" does once the parser editor is confirmed.
+                    AddParser("plus parser");
+                    ComboBox shown = Find<ComboBox>(dialog, "comboBoxParser");
+                    Assert.True(TestEnvironment.WaitFor(() => Ui(shown, () => shown.Text) == "plus parser"));
+                    Click(dialog, "buttonOK");
+                });
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+            Assert.Equal(parsers.GetParserUid("plus parser"), add.SyslogServer.ParserUid);
         }
 
         [Fact]

@@ -194,6 +194,8 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
+            // The shown parser, also when a refill of the combo chose it rather than the user.
+            this.Model.SyslogServer.ParserUid = SyslogParsersManager.Instance.GetParserUid(comboBoxParser.Text);
             if (!Model.ValidateServerDetails(false))
             {
                 // Setting DialogResult to None keeps the dialog open after OK when validation
