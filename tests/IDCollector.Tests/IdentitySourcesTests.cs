@@ -36,10 +36,10 @@ namespace IDCollector.Tests
             return TestEnvironment.WaitFor(() => { ISM.PopulateServers(); return ISM.Servers.All(s => s.Host != host); });
         }
 
-        private static void AddDomain(string name)
+        internal static void AddDomain(string name, string comment = "")
         {
             TestEnvironment.StartService();
-            DomainsManager.Instance.AddDomain(new DomainModel { Name = name, Username = "admin", Password = "secret" }, true);
+            DomainsManager.Instance.AddDomain(new DomainModel { Name = name, Comment = comment, Username = "admin", Password = "secret" }, true);
             Assert.True(TestEnvironment.WaitFor(() => DomainsManager.Instance.DomainNames.Contains(name)));
         }
 

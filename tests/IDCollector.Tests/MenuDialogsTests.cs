@@ -5,6 +5,7 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using IDCollectorGUI.Pages.Identity_Sources.Model;
+using IDCollectorGUI.Pages.Identity_Sources.View;
 using IDCollectorGUI.Pages.Menu_Dialogs.Model;
 using IDCollectorGUI.Pages.Menu_Dialogs.View;
 using IDCollectorGUI.UI_Infrastructure;
@@ -232,6 +233,28 @@ namespace IDCollector.Tests
 
             Assert.Contains(filters.FiltersList, f => f.Name == "Global");
             Assert.Contains("Global", DM.getAllFiltersListNames());
+        }
+
+        [Fact]
+        public void EditDomainShowsTheStoredCommentAndOkKeepsIt()
+        {
+            IdentitySourcesTests.AddDomain("kept.example.org", "HQ forest root");
+            int changes = 0;
+            EventHandler changed = (s, e) => changes++;
+            using (var list = new DomainsDialog())
+                Drive(list, () =>
+                {
+                    Select(list, "kept.example.org");
+                    Click(list, "buttonEditServer");
+                    AddDomainDlg edit = WaitForDialog<AddDomainDlg>(list);
+                    Assert.True(TestEnvironment.WaitFor(() => Ui(edit, () => Find<TextBox>(edit, "textBoxUsername").Text) == "admin"));
+                    Assert.Equal("HQ forest root", Ui(edit, () => Find<TextBox>(edit, "textBoxObjectComment").Text));
+                    DomainsManager.Instance.OnDomainsChange += changed;
+                    Click(edit, "buttonOK");
+                    Assert.True(TestEnvironment.WaitFor(() => changes > 0));
+                });
+            DomainsManager.Instance.OnDomainsChange -= changed;
+            Assert.Equal("HQ forest root", DM.getDomainByName("kept.example.org").Comment);
         }
 
         /// <summary>Adds a parser the way SyslogParsersDialog's New does once its editor is confirmed.</summary>

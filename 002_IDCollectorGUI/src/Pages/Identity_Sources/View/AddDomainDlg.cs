@@ -47,6 +47,9 @@ namespace IDCollectorGUI.Pages.Identity_Sources.View
             this.Text = "Edit Domain";
             labelDialogTitle.Text = this.Text;
             textBoxObjectName.Enabled = false;
+            // The stored comment is shown before the dialog focuses the comment box, so clearing
+            // the placeholder there never empties the model's comment.
+            textBoxObjectComment.Text = m_Model.Domain.Comment;
         }
 
         #endregion
