@@ -290,6 +290,26 @@ namespace IDCollector.Tests
         }
 
         [Fact]
+        public void CancelledParserDialogLeavesAValidationToTheOpenOne()
+        {
+            TestEnvironment.StartService();
+            using (var cancelled = new AddEditPaserDialog())
+                GuiCoreTests.ShowAndClick(cancelled, "buttonCancel");
+
+            // The service rejects the second sub-parser's machine pattern.
+            var parser = new SyslogParserModel { Name = "two-part parser" };
+            foreach (string machine in new[] { "(\\w+)", "([a-)" })
+                parser.SubParsers.Add(new SyslogSubParserModel { LoginName = "login", Delimiter = " ", AddressPrefix = "ip=", Address = "(\\S+)", MachinePrefix = "host=", Machine = machine });
+            using (var edit = new AddEditPaserDialog(parser))
+                Drive(edit, () =>
+                {
+                    Click(edit, "buttonOK");
+                    ErrorProvider errors = (ErrorProvider)typeof(AddEditPaserDialog).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit);
+                    Assert.True(TestEnvironment.WaitFor(() => Ui(edit, () => errors.GetError(Find<Button>(edit, "buttonForward"))) == "Input errors in messages: 2"));
+                });
+        }
+
+        [Fact]
         public void ParserUsedByASyslogServerIsNotDeleted()
         {
             TestEnvironment.StartService();

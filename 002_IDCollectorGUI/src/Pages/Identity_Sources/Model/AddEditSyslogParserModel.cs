@@ -44,7 +44,6 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
             AddSubParser(new SyslogSubParserModel());
 
             m_bIsNew = true;
-            SyslogParsersManager.Instance.OnValidationResult += new Action<bool,string>(Instance_OnValidationResult);
 
             m_ValidationFinished = new System.Threading.ManualResetEvent(false);
         }
@@ -59,7 +58,6 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
                 subParser.OnVerificationRequest += new Action<SyslogSubParserModel, string>(subParser_OnVerificationRequest);
             }
 
-            SyslogParsersManager.Instance.OnValidationResult += new Action<bool, string>(Instance_OnValidationResult);
             m_ValidationFinished = new System.Threading.ManualResetEvent(false);
         }
 
@@ -120,6 +118,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
             if(bValid)
             {
                 //validate regex pipe
+                SyslogParsersManager.Instance.OnValidationResult += new Action<bool, string>(Instance_OnValidationResult);
                 SyslogParsersManager.Instance.ValidateParser(Parser);
             } else
             {
@@ -142,6 +141,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
         /// </summary>
         void subParser_OnVerificationRequest(SyslogSubParserModel subParser, string verifyingMessage)
         {
+            SyslogParsersManager.Instance.OnValidationResult += new Action<bool, string>(Instance_OnValidationResult);
             SyslogParsersManager.Instance.ValidateParser(Parser);
 
             if (m_ValidationFinished.WaitOne(1000))
@@ -165,6 +165,9 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
 
         void Instance_OnValidationResult(bool res, string responseError)
         {
+            // Answers only the validation this model asked for, so a closed dialog's model never
+            // takes another parser's result.
+            SyslogParsersManager.Instance.OnValidationResult -= new Action<bool, string>(Instance_OnValidationResult);
             bool bRes = true;
             if (res)
             {
