@@ -5,6 +5,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using IDCollectorGUI.Pages.Advanced.Model;
+using IDCollectorGUI.Pages.DirectorySync.Model;
+using IDCollectorGUI.Pages.DirectorySync.View;
 using IDCollectorGUI.Pages.Identity_Sources.Model;
 using IDCollectorGUI.Pages.Identity_Sources.View;
 using IDCollectorGUI.Pages.Menu_Dialogs.Model;
@@ -98,6 +100,32 @@ namespace IDCollector.Tests
             Assert.Equal(new[] { "dc one", "ad.example.org", "north", "Active Directory" }, new[] { dc.Name, dc.Domain, dc.Site, dc.TypeStr });
             Assert.True(dc.IsEventsCollector);
             EditThenDelete(dc.Host, () => { ISM.EditADModel.ADServer.Host = "dc2.ad.example.org"; ISM.EditAD(); }, "dc2.ad.example.org");
+        }
+
+        [Fact]
+        public void SyncServersEditorShowsTheSavedServersOfEverySiteInTheirPriorityOrder()
+        {
+            AddDomain("sites.example.org");
+            foreach (string dc in new[] { "dc1.sites.example.org alpha", "dc2.sites.example.org beta" })
+            {
+                AddEditADModel add = ISM.AddADModel;
+                add.ADServer.Domain = "sites.example.org";
+                add.ADServer.Name = add.ADServer.Host = dc.Split(' ')[0];
+                add.ADServer.Site = dc.Split(' ')[1];
+                ISM.AddAD();
+                Assert.NotNull(Listed<ADServerModel>(add.ADServer.Host));
+            }
+
+            // Saved with the second site's server first, as after moving it to the top.
+            var saved = new SortedList<int, IdentitySourceSyncModel>();
+            saved.Add(0, new IdentitySourceSyncModel("sites.example.org", "dc2.sites.example.org", 0, "", "", ""));
+            saved.Add(1, new IdentitySourceSyncModel("sites.example.org", "dc1.sites.example.org", 1, "", "", ""));
+            using (var editor = new AddEditServerSync(ISM, null, new Dictionary<string, SortedList<int, IdentitySourceSyncModel>> { { "sites.example.org", saved } }))
+            {
+                TreeNode domain = ((TreeView)editor.Controls.Find("treeViewForest", true).Single()).Nodes["All"].Nodes["sites.example.org"];
+                Assert.Equal(new[] { "dc2.sites.example.org", "dc1.sites.example.org" }, domain.Nodes.Cast<TreeNode>().Select(n => n.Name));
+                Assert.All(domain.Nodes.Cast<TreeNode>(), n => Assert.True(n.Checked));
+            }
         }
 
         [Fact]

@@ -241,25 +241,25 @@ namespace IDCollectorGUI.Pages.DirectorySync.View
             {
                 string strDomain = string.IsNullOrEmpty(pair.Key) ? "Unspecified Domain" : pair.Key;
                 TreeNode newDomain = allNode.Nodes.Add(strDomain, strDomain, 0, 0);
+                // The lookup uses the raw domain key, not the "Unspecified Domain" display
+                // text, so an empty domain name still matches its saved entry.
+                var identitySortedList = m_Model.CurrentConfiguration.ContainsKey(pair.Key) ? m_Model.CurrentConfiguration[pair.Key].Values : null;
+                System.Collections.Generic.IList<IdentitySourceModel> servers = pair.Value.Values.SelectMany(site => site).ToList();
+                for (int i = 0; identitySortedList != null && i < identitySortedList.Count; i++)
+                {
+                    // Servers already in the saved configuration are added first, in their
+                    // stored priority order, and checked. Matching is by host, so a saved host
+                    // no longer present in the forest is silently dropped.
+                    IdentitySourceModel identitySource = servers.Where(source => source.Host == identitySortedList[i].Host).FirstOrDefault();
+                    if (identitySource != null)
+                    {
+                        var node = newDomain.Nodes.Add(identitySource.Host, identitySource.Name + " (" + identitySource.Host + ")", 1, 1);
+                        node.Checked = true; //set the check for this node
+                    }
+                }
+
                 foreach (KeyValuePair<string, System.Collections.Generic.List<IdentitySourceModel>> pair2 in pair.Value)
                 {
-                    // The lookup uses the raw domain key, not the "Unspecified Domain" display
-                    // text, so an empty domain name still matches its saved entry.
-                    var identitySortedList = m_Model.CurrentConfiguration.ContainsKey(pair.Key) ? m_Model.CurrentConfiguration[pair.Key].Values : null;
-                    System.Collections.Generic.IList<IdentitySourceModel> servers = pair2.Value;
-                    for (int i = 0; identitySortedList != null && i < identitySortedList.Count; i++)
-                    {
-                        // Servers already in the saved configuration are added first, in their
-                        // stored priority order, and checked. Matching is by host, so a saved host
-                        // no longer present in the forest is silently dropped.
-                        IdentitySourceModel identitySource = servers.Where(source => source.Host == identitySortedList[i].Host).FirstOrDefault();
-                        if (identitySource != null)
-                        {
-                            var node = newDomain.Nodes.Add(identitySource.Host, identitySource.Name + " (" + identitySource.Host + ")", 1, 1);
-                            node.Checked = true; //set the check for this node
-                        }
-                    }
-
                     // Remaining servers of the domain are appended unchecked after the saved ones.
                     // The node key is the host, so a host already added above is skipped here and
                     // never appears twice.
