@@ -237,6 +237,28 @@ namespace IDCollector.Tests
             Assert.Contains("Global", DM.getAllFiltersListNames());
         }
 
+        [Fact]
+        public void EditDomainShowsTheStoredCommentAndOkKeepsIt()
+        {
+            IdentitySourcesTests.AddDomain("kept.example.org", "HQ forest root");
+            int changes = 0;
+            EventHandler changed = (s, e) => changes++;
+            using (var list = new DomainsDialog())
+                Drive(list, () =>
+                {
+                    Select(list, "kept.example.org");
+                    Click(list, "buttonEditServer");
+                    AddDomainDlg edit = WaitForDialog<AddDomainDlg>(list);
+                    Assert.True(TestEnvironment.WaitFor(() => Ui(edit, () => Find<TextBox>(edit, "textBoxUsername").Text) == "admin"));
+                    Assert.Equal("HQ forest root", Ui(edit, () => Find<TextBox>(edit, "textBoxObjectComment").Text));
+                    DomainsManager.Instance.OnDomainsChange += changed;
+                    Click(edit, "buttonOK");
+                    Assert.True(TestEnvironment.WaitFor(() => changes > 0));
+                });
+            DomainsManager.Instance.OnDomainsChange -= changed;
+            Assert.Equal("HQ forest root", DM.getDomainByName("kept.example.org").Comment);
+        }
+
         /// <summary>Adds a parser the way SyslogParsersDialog's New does once its editor is confirmed.</summary>
         private static SyslogParserModel AddParser(string name)
         {
@@ -267,6 +289,26 @@ namespace IDCollector.Tests
                 });
 
             Assert.False(SyslogParsersManager.Instance.ParserNameExists("menu parser"));
+        }
+
+        [Fact]
+        public void CancelledParserDialogLeavesAValidationToTheOpenOne()
+        {
+            TestEnvironment.StartService();
+            using (var cancelled = new AddEditPaserDialog())
+                GuiCoreTests.ShowAndClick(cancelled, "buttonCancel");
+
+            // The service rejects the second sub-parser's machine pattern.
+            var parser = new SyslogParserModel { Name = "two-part parser" };
+            foreach (string machine in new[] { "(\\w+)", "([a-)" })
+                parser.SubParsers.Add(new SyslogSubParserModel { LoginName = "login", Delimiter = " ", AddressPrefix = "ip=", Address = "(\\S+)", MachinePrefix = "host=", Machine = machine });
+            using (var edit = new AddEditPaserDialog(parser))
+                Drive(edit, () =>
+                {
+                    Click(edit, "buttonOK");
+                    ErrorProvider errors = (ErrorProvider)typeof(AddEditPaserDialog).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit);
+                    Assert.True(TestEnvironment.WaitFor(() => Ui(edit, () => errors.GetError(Find<Button>(edit, "buttonForward"))) == "Input errors in messages: 2"));
+                });
         }
 
         [Fact]
