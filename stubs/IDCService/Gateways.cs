@@ -77,6 +77,13 @@ namespace IDCService
         private bool DeletePdp(string name)
         {
             Save(ConfigStore.IdentityServers, Where(Load(ConfigStore.IdentityServers), g => V(g, P.PDP_PARAMS_SET_PDP_NAME) != name));
+            if (name == IdnName)
+            {
+                Fwset cloud = Load(ConfigStore.CloudSettings);
+                cloud.Remove("IDN");
+                Save(ConfigStore.CloudSettings, cloud);
+                m_IdnTestRow = null;
+            }
             Track("PDP", "Deleted identity server " + name);
             return true;
         }

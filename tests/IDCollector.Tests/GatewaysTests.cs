@@ -164,7 +164,7 @@ namespace IDCollector.Tests
         }
 
         [Fact]
-        public void IdentityAndTrustSavedWithCloudCredentialsIsListed()
+        public void IdentityAndTrustSavedWithCloudCredentialsIsListedThenDeleted()
         {
             // What Menu › Cloud Settings sends on OK.
             IDCLibApi.Instance.SendMessage(new PipeMsgWithParam<bool>("CLOUD", pipeData.pipeSignalMessageIDs.IDC_MSG_CLOUD_CREDENTIALS_SET,
@@ -178,6 +178,9 @@ namespace IDCollector.Tests
             IdentityServerModel listed = Listed("Infinity Identity", s => s is InfinityIdentity);
             Assert.Equal("comment of idn", listed.Comment);
             Assert.Equal("Identity and Trust", listed.DisplayName);
+
+            Gateways.DeleteIdentityServer("Infinity Identity");
+            Listed("Infinity Identity", s => s == null);
         }
 
         [Fact]
