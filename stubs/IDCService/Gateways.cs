@@ -296,14 +296,15 @@ namespace IDCService
         }
         #endregion
 
-        /// <summary>Stats rows of the gateways (enabled: connected), the test rows, Infinity Identity and Directory Sync.</summary>
+        /// <summary>Stats rows of the gateways (enabled and trusted: connected), the test rows, Infinity Identity and Directory Sync.</summary>
         private void WriteGatewayStats()
         {
             var rows = new Fwset("");
             foreach (Fwset gateway in Items(Load(ConfigStore.IdentityServers)).Where(g => !V(g, P.PDP_PARAMS_SET_PDP_NAME).StartsWith(Test)))
             {
                 bool enabled = V(gateway, P.PDP_PARAMS_SET_PDP_ENABLED) == "1";
-                rows.Append("", GatewayRow(V(gateway, P.PDP_PARAMS_SET_PDP_NAME), V(gateway, P.PDP_PARAMS_SET_PDP_ADDRESS), enabled ? "" : "Disabled",
+                string error = !enabled ? "Disabled" : V(gateway, P.PDP_PARAMS_SET_PDP_TRUSTED) != "True" ? "Gateway certificate untrusted" : "";
+                rows.Append("", GatewayRow(V(gateway, P.PDP_PARAMS_SET_PDP_NAME), V(gateway, P.PDP_PARAMS_SET_PDP_ADDRESS), error,
                     enabled, V(gateway, P.PDP_PARAMS_SET_PDP_TRUSTED), "0"));
             }
             foreach (Fwset row in new[] { m_GatewayTestRow, m_IdnTestRow }.Where(r => r != null))

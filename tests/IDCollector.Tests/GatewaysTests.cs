@@ -34,10 +34,12 @@ namespace IDCollector.Tests
             return add;
         }
 
-        /// <summary>Add › Security Gateway, then OK: the dialog validates, the page saves.</summary>
-        internal static void AddGateway(string name, string ip)
+        /// <summary>Add › Security Gateway, Test › Trust unless untrusted, then OK: the dialog validates, the page saves.</summary>
+        internal static void AddGateway(string name, string ip, bool trusted = true)
         {
-            Assert.True(NewGateway(name, ip, "secret").ValidateServerDetails());
+            AddEditGatewayModel add = NewGateway(name, ip, "secret");
+            add.IdentityServer.IsServerTrusted = trusted;
+            Assert.True(add.ValidateServerDetails());
             Gateways.SaveNewServer();
         }
 
@@ -122,6 +124,13 @@ namespace IDCollector.Tests
                 Assert.Equal("192.0.2.25", find("labelIPAddressData").Text);
                 Assert.Equal("Connected", find("labelStateData").Text);
             }
+        }
+
+        [Fact]
+        public void GatewaySavedWithoutTrustIsNotConnected()
+        {
+            AddGateway("gw untrusted", "192.0.2.26", false);
+            Assert.False(Listed("gw untrusted", s => s != null && s.StateDescription == "Gateway certificate untrusted").Connected);
         }
 
         [Fact]
