@@ -204,17 +204,23 @@ namespace IDCService
         {
             Fwset cloud = Load(ConfigStore.CloudSettings);
             SetDssState(CloudError(Make("clientId", V(cloud.Get("cloud_credentials"), "clientId"), "url", V(cloud.Get("cloud_credentials"), "url"))));
+            foreach (Fwset row in Items(ConfigStore.Load(ConfigStore.RuntimePath(ConfigStore.DSSStats)).Get("DSSStats")))
+                m_DssRows[V(row, "dc_ip_address")] = row;
             ResetDssRows(cloud);
         }
 
+        /// <summary>The rows of the configured servers: a server kept keeps its row, a new one is pending until the next tick syncs it.</summary>
         private void ResetDssRows(Fwset cloud)
         {
+            var kept = new Dictionary<string, Fwset>(m_DssRows);
             m_DssRows.Clear();
             foreach (string host in Items(cloud.Get("DSS")).Select(s => V(s, "dc_ip_address")).Where(h => h != ""))
             {
                 m_DssRows[host] = Make("dc_ip_address", host, "SyncedUsersLastSync", "0", "SyncedGroupsLastSync", "0", "SyncedComputersLastSync", "0",
                     "SyncedDeletedObjectsLastSync", "0", "SyncStatus", "Pending", "SyncDescription", "Waiting for synchronization", "LastSyncTime", "");
             }
+            foreach (var row in kept.Where(r => m_DssRows.ContainsKey(r.Key)))
+                m_DssRows[row.Key] = row.Value;
         }
 
         private bool TestIdn(string credentials)
@@ -249,7 +255,7 @@ namespace IDCService
             return true;
         }
 
-        /// <summary>Stores the Directory Sync servers ({DSS:[{dc_ip_address,domain,priority}]}), each pending.</summary>
+        /// <summary>Stores the Directory Sync servers ({DSS:[{dc_ip_address,domain,priority}]}), the new ones pending.</summary>
         private bool DssChangeServers(string servers)
         {
             Fwset set = Fwset.Parse(servers);
@@ -286,11 +292,11 @@ namespace IDCService
         private void FinishSync()
         {
             m_bSyncRunning = false;
-            foreach (Fwset row in m_DssRows.Values)
+            foreach (Fwset row in m_DssRows.Values.Where(r => V(r, "SyncStatus") != "Synced"))
             {
                 row.Set("SyncStatus", Leaf("Synced"));
                 row.Set("SyncDescription", Leaf("Full sync completed"));
-                row.Set("LastSyncTime", Leaf(Now()));
+                row.Set("LastSyncTime", Leaf(DateTime.Now.ToString()));
             }
             Track("DSS", "Full sync completed");
         }

@@ -248,7 +248,7 @@ namespace IDCService
                 ConfigStore.Delete(ready.Key);
                 m_ReadyFiles.Remove(ready.Key);
             }
-            if (m_bSyncRunning)
+            if (m_bSyncRunning || m_DssRows.Values.Any(r => V(r, "SyncStatus") == "Pending"))
                 FinishSync();
             if (DateTime.UtcNow >= m_NextPeriodicFetch)
                 PeriodicDiscovery();

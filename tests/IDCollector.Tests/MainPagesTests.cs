@@ -77,7 +77,7 @@ namespace IDCollector.Tests
         }
 
         [Fact]
-        public void ServersChosenAndSavedComeBackWithPrioritiesAndInTheLog()
+        public void ServersChosenAndSavedComeBackWithPrioritiesSyncedAndInTheLog()
         {
             var page = new DirectorySyncPageModel();
             using (var dialog = new AddEditServerSync(TestEnvironment.Model.QueryPools.ForestProvider, page, page.Configuration))
@@ -92,10 +92,12 @@ namespace IDCollector.Tests
             Assert.True(TestEnvironment.WaitFor(() =>
             {
                 page.Refresh();
-                return page.Configuration.TryGetValue("corp.example.com", out servers) && page.SyncStatus == SyncStatus.PENDING;
+                return page.Configuration.TryGetValue("corp.example.com", out servers) && page.SyncStatus == SyncStatus.SYNCED;
             }));
             Assert.Equal(new[] { 0, 1 }, servers.Keys);
             Assert.Equal(new[] { "dc2.corp.example.com", "dc1.corp.example.com" }, servers.Values.Select(s => s.Host));
+            DateTime synced;
+            Assert.True(DateTime.TryParse(servers.Values[0].LastSyncTime, out synced), servers.Values[0].LastSyncTime);
 
             using (var invoker = new Control())
             {
@@ -108,6 +110,12 @@ namespace IDCollector.Tests
                     return log.LogRecordsAll.Any(r => r.Description.Contains("dc2.corp.example.com") && r.Description.Contains("dc1.corp.example.com"));
                 }));
             }
+
+            // A restart of the service keeps the synced state.
+            TestEnvironment.Net("stop");
+            TestEnvironment.StartService();
+            page.Refresh();
+            Assert.Equal(servers.Values[0].LastSyncTime, page.Configuration["corp.example.com"].Values[0].LastSyncTime);
         }
     }
 }
