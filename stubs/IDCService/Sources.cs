@@ -344,13 +344,16 @@ namespace IDCService
         #endregion
 
         #region Logins
-        /// <summary>Writes the collected logins (the input file) grouped by IP, then signals the ready file.</summary>
+        /// <summary>The input file as it stood at the last Clear: those logins are not collected again.</summary>
+        private static string ClearedLogins { get { return ConfigStore.RuntimePath("LoginsCleared"); } }
+
+        /// <summary>Writes the collected logins (the input file past the cleared part) grouped by IP, then signals the ready file.</summary>
         private void FlushLogins()
         {
             var log = new Fwset("");
             var byIp = new Dictionary<string, Fwset>();
-            string input = ConfigStore.Folder + ConfigStore.LoginsInputFile;
-            foreach (string line in File.Exists(input) ? File.ReadAllLines(input) : new string[0])
+            string input = ConfigStore.Read(ConfigStore.Folder + ConfigStore.LoginsInputFile), cleared = ConfigStore.Read(ClearedLogins);
+            foreach (string line in (input.StartsWith(cleared, StringComparison.Ordinal) ? input.Substring(cleared.Length) : input).Split('\n'))
             {
                 string[] f = line.Split(',').Select(x => x.Trim()).ToArray();
                 uint time;
@@ -377,6 +380,7 @@ namespace IDCService
         {
             foreach (string file in Directory.GetFiles(ConfigStore.RuntimeFolder, ConfigStore.LoginEventsLogPrefix + "*").Where(f => !f.EndsWith(".tmp")))
                 ConfigStore.Write(file, "");
+            ConfigStore.Write(ClearedLogins, ConfigStore.Read(ConfigStore.Folder + ConfigStore.LoginsInputFile));
             Track("ENGINE", "Login events cleared");
         }
         #endregion

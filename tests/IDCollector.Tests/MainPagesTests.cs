@@ -55,6 +55,12 @@ namespace IDCollector.Tests
             Logins.Clear();
             Assert.True(TestEnvironment.WaitFor(() => Logins.AllEventRecords.Count == 0));
             Assert.Empty(DataManipulator.Instance.getAssociationHoldersList());
+
+            // The next Refresh brings only what the input gained since.
+            File.AppendAllLines(ConfigStore.Folder + ConfigStore.LoginsInputFile, new[] { "192.0.2.55,gina,ws5,corp,1700000600" });
+            Logins.Refresh();
+            Assert.True(TestEnvironment.WaitFor(() => Logins.AllEventRecords.Count > 0));
+            Assert.Equal(new[] { "192.0.2.55" }, Logins.AllEventRecords.Select(h => h.IP));
         }
 
         [Fact]
