@@ -39,7 +39,7 @@ namespace IDCService
         private readonly List<string[]> m_Tracker = new List<string[]>();   // {topic, time, severity, description}
         private int m_iTrackerRead, m_iDssTrackerRead;
         private readonly Dictionary<string, DateTime> m_ReadyFiles = new Dictionary<string, DateTime>();
-        private DateTime m_NextPeriodicFetch = DateTime.MaxValue;
+        private DateTime m_NextPeriodicFetch = DateTime.MinValue;   // the first tick runs it when enabled
 
         public Service()
         {

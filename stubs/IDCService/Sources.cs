@@ -259,7 +259,7 @@ namespace IDCService
             }
             Save(ConfigStore.DomainControllers, map);
             string results = found.Count == 0 ? "No new domain controllers found" : "New domain controllers found: " + string.Join(", ", found);
-            ConfigStore.Write(ConfigStore.RuntimePath(ConfigStore.FetchDCsResults(true)), results + "1");
+            ConfigStore.Write(ConfigStore.RuntimePath(ConfigStore.FetchDCsResults(true)), results);
             SignalReady(ResCFGWrapper.getFetchDCsReadyName(true));
             Track("AD", "Periodic discovery: " + results);
         }

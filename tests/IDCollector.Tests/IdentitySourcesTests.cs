@@ -174,8 +174,10 @@ namespace IDCollector.Tests
             Assert.Equal("fetch.example.org", Listed<ADServerModel>("dc7.fetch.example.org").Domain);
         }
 
-        [Fact]
-        public void PeriodicDiscoveryNoticeLeadsToApproval()
+        [Theory]
+        [InlineData("dc5.periodic.example.org", false)]
+        [InlineData("dc6.periodic.example.org", true)]
+        public void PeriodicDiscoveryNoticeLeadsToApproval(string dc, bool atServiceStart)
         {
             AddDomain("periodic.example.org");
             bool noticed = false;
@@ -183,9 +185,13 @@ namespace IDCollector.Tests
             ISM.OnPeriodicFetchStatusUpdate += onNotice;
             try
             {
-                DataManipulator.Instance.SavePeriodicFetchDCsDomainsList(new List<FetchDCsDomainsModel> { new FetchDCsDomainsModel("periodic.example.org", "dc5.periodic.example.org") });
+                DataManipulator.Instance.SavePeriodicFetchDCsDomainsList(new List<FetchDCsDomainsModel> { new FetchDCsDomainsModel("periodic.example.org", dc) });
                 ResCFGWrapper.setIsPeriodicFetchDCsEnabled(true);
-                IDCLibApi.Instance.SendMessage(new PipeMsg<bool>("ENGINE", pipeData.pipeSignalMessageIDs.IDC_MSG_RECONF, (m, r, v) => { }));
+                if (atServiceStart)
+                    TestEnvironment.Net("stop");
+                else
+                    IDCLibApi.Instance.SendMessage(new PipeMsg<bool>("ENGINE", pipeData.pipeSignalMessageIDs.IDC_MSG_RECONF, (m, r, v) => { }));
+                TestEnvironment.StartService();
                 Assert.True(TestEnvironment.WaitFor(() => noticed));
             }
             finally
@@ -196,9 +202,10 @@ namespace IDCollector.Tests
 
             AddADsAutoModel discovered = ISM.AddADAutoModel;
             ISM.UpdateAddADAutoModel();
-            Assert.Contains(discovered.FetchedDCs, dc => dc.Host == "dc5.periodic.example.org" && dc.Enabled);
+            Assert.Equal("New domain controllers found: " + dc + " (periodic.example.org)", discovered.FetchDetails);
+            Assert.Contains(discovered.FetchedDCs, s => s.Host == dc && s.Enabled);
             ISM.AddFetchedADs(true);
-            Assert.Equal("periodic.example.org", Listed<ADServerModel>("dc5.periodic.example.org").Domain);
+            Assert.Equal("periodic.example.org", Listed<ADServerModel>(dc).Domain);
         }
 
         [Fact]
