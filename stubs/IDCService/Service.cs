@@ -39,7 +39,7 @@ namespace IDCService
         private readonly List<string[]> m_Tracker = new List<string[]>();   // {topic, time, severity, description}
         private int m_iTrackerRead, m_iDssTrackerRead;
         private readonly Dictionary<string, DateTime> m_ReadyFiles = new Dictionary<string, DateTime>();
-        private DateTime m_NextPeriodicFetch = DateTime.MaxValue;
+        private DateTime m_NextPeriodicFetch = DateTime.MinValue;   // the first tick runs it when enabled
 
         public Service()
         {
@@ -248,7 +248,7 @@ namespace IDCService
                 ConfigStore.Delete(ready.Key);
                 m_ReadyFiles.Remove(ready.Key);
             }
-            if (m_bSyncRunning)
+            if (m_bSyncRunning || m_DssRows.Values.Any(r => V(r, "SyncStatus") == "Pending"))
                 FinishSync();
             if (DateTime.UtcNow >= m_NextPeriodicFetch)
                 PeriodicDiscovery();

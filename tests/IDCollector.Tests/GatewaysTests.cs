@@ -34,10 +34,12 @@ namespace IDCollector.Tests
             return add;
         }
 
-        /// <summary>Add › Security Gateway, then OK: the dialog validates, the page saves.</summary>
-        internal static void AddGateway(string name, string ip)
+        /// <summary>Add › Security Gateway, Test › Trust unless untrusted, then OK: the dialog validates, the page saves.</summary>
+        internal static void AddGateway(string name, string ip, bool trusted = true)
         {
-            Assert.True(NewGateway(name, ip, "secret").ValidateServerDetails());
+            AddEditGatewayModel add = NewGateway(name, ip, "secret");
+            add.IdentityServer.IsServerTrusted = trusted;
+            Assert.True(add.ValidateServerDetails());
             Gateways.SaveNewServer();
         }
 
@@ -125,6 +127,13 @@ namespace IDCollector.Tests
         }
 
         [Fact]
+        public void GatewaySavedWithoutTrustIsNotConnected()
+        {
+            AddGateway("gw untrusted", "192.0.2.26", false);
+            Assert.False(Listed("gw untrusted", s => s != null && s.StateDescription == "Gateway certificate untrusted").Connected);
+        }
+
+        [Fact]
         public void DisabledGatewayIsListedDisabled()
         {
             AddGateway("gw disabled", "192.0.2.21");
@@ -164,7 +173,7 @@ namespace IDCollector.Tests
         }
 
         [Fact]
-        public void IdentityAndTrustSavedWithCloudCredentialsIsListed()
+        public void IdentityAndTrustSavedWithCloudCredentialsIsListedThenDeleted()
         {
             // What Menu › Cloud Settings sends on OK.
             IDCLibApi.Instance.SendMessage(new PipeMsgWithParam<bool>("CLOUD", pipeData.pipeSignalMessageIDs.IDC_MSG_CLOUD_CREDENTIALS_SET,
@@ -178,6 +187,9 @@ namespace IDCollector.Tests
             IdentityServerModel listed = Listed("Infinity Identity", s => s is InfinityIdentity);
             Assert.Equal("comment of idn", listed.Comment);
             Assert.Equal("Identity and Trust", listed.DisplayName);
+
+            Gateways.DeleteIdentityServer("Infinity Identity");
+            Listed("Infinity Identity", s => s == null);
         }
 
         [Fact]
