@@ -193,6 +193,14 @@ namespace IDCollector.Tests
             Assert.False(Page.UnsavedCfgChanges);
         }
 
+        [Fact]
+        public void PeriodicADDiscoveryShowsInsideTheSettingsPage()
+        {
+            Open("Periodic AD Discovery");
+            Control page = All(Page).OfType<ActiveDirectoryDiscoveryPage>().Single();
+            Assert.Equal(page.Parent.PointToScreen(page.Location), page.PointToScreen(System.Drawing.Point.Empty));
+        }
+
         private static List<string> ActivityLog()
         {
             return Rows("ActivityLogPage", "dataGridViewLog", 1, 2);

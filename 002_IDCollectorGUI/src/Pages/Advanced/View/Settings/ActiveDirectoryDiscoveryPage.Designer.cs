@@ -17,7 +17,7 @@ namespace IDCollectorGUI.Pages.Advanced.View.Settings
             this.InitializeComponent();
             this.PopulateForm();
             this.EventSubscription();
-            this.CreateControl();
+            this.HandleCreated += new System.EventHandler(this.DomainsManager_OnDomainsChange);
         }
 
         #region Event subscription
