@@ -201,6 +201,19 @@ namespace IDCollector.Tests
             Assert.Equal(page.Parent.PointToScreen(page.Location), page.PointToScreen(System.Drawing.Point.Empty));
         }
 
+        [Fact]
+        public void ANumberTypedDigitByDigitIsSavedAndShownAsTyped()
+        {
+            Open("Identity Reporting");
+            var box = Find<NumericUpDown>("IdentityReportingPage", "numericUpDownCacheTTL");
+            // The box's text after each keystroke.
+            foreach (string typed in new[] { "4", "45" })
+                box.Controls.OfType<TextBox>().Single().Text = typed;
+            Click(null, "buttonsaveChanges");
+            Assert.Equal(45u, ResCFGWrapper.getEngineReportIntervalInSeconds());
+            Assert.Equal("45", box.Text);
+        }
+
         private static List<string> ActivityLog()
         {
             return Rows("ActivityLogPage", "dataGridViewLog", 1, 2);

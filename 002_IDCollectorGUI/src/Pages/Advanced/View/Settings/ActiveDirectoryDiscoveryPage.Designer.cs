@@ -26,7 +26,8 @@ namespace IDCollectorGUI.Pages.Advanced.View.Settings
             DomainsManager.Instance.OnDomainsChange += new System.EventHandler(this.DomainsManager_OnDomainsChange);
             IDCollectorGUI.Model.ModelBroker.GetInstance().Model.IdentitySources.OnIgnoredDCsListChange += IdentitySources_OnIgnoredDCsListChange;
             SettingsProvider.Instance.OnSettingChange += new EventHandler(this.Instance_OnSettingChange);
-            this.numericUpDownPeriodicDcDiscoveryTime.TextChanged += new System.EventHandler(this.numericUpDownPeriodicDcDiscoveryTime_ValueChanged);
+            this.numericUpDownPeriodicDcDiscoveryTime.ValueChanged += new System.EventHandler(this.numericUpDownPeriodicDcDiscoveryTime_ValueChanged);
+            TypedNumber.Watch(RaiseCfgChangeEvent, this.numericUpDownPeriodicDcDiscoveryTime);
         }
         #endregion
 

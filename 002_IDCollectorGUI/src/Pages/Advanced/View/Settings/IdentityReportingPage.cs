@@ -15,10 +15,11 @@ namespace IDCollectorGUI.Pages.Advanced.View.Settings
             PopulteForm();
 
             SettingsProvider.Instance.OnSettingChange += Instance_OnSettingChange;
-            // Hooked to TextChanged so typed text is saved as it changes, not only when the value
-            // is committed.
-            numericUpDownAssocTTL.TextChanged += numericUpDownAssocTTL_ValueChanged;
-            numericUpDownCacheTTL.TextChanged += numericUpDownCacheTTL_ValueChanged;
+            // Typed text wakes the Save panel as it changes, and a typed number is saved through
+            // ValueChanged (see TypedNumber).
+            numericUpDownAssocTTL.ValueChanged += numericUpDownAssocTTL_ValueChanged;
+            numericUpDownCacheTTL.ValueChanged += numericUpDownCacheTTL_ValueChanged;
+            TypedNumber.Watch(RaiseCfgChangeEvent, numericUpDownAssocTTL, numericUpDownCacheTTL);
         }
 
         private void Instance_OnSettingChange(object sender, EventArgs e)

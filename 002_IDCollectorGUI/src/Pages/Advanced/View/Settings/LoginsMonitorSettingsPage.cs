@@ -22,12 +22,13 @@ namespace IDCollectorGUI.Pages.Advanced.View.Settings
             // page in step with the provider.
             SettingsProvider.Instance.OnSettingChange += new EventHandler(Instance_OnSettingChange);
 
-            // Listening to TextChanged as well as ValueChanged makes typed digits reach the
-            // settings before the control loses focus.
-            this.numericUpDownAutoRefreshTime.TextChanged += new System.EventHandler(this.numericUpDownAutoRefreshTime_ValueChanged);
-            this.numericUpDownCacheTTL.TextChanged += new System.EventHandler(this.numericUpDownCacheTTL_ValueChanged);
-            this.numericUpDownEventExpirationTime.TextChanged += new System.EventHandler(this.numericUpDownEventExpirationTime_ValueChanged);
-            this.numericUpDownMonitorTime.TextChanged += new System.EventHandler(this.numericUpDownMonitorTime_ValueChanged);
+            // Typed digits wake the Save panel as they change, and a typed number is saved through
+            // ValueChanged (see TypedNumber).
+            this.numericUpDownAutoRefreshTime.ValueChanged += new System.EventHandler(this.numericUpDownAutoRefreshTime_ValueChanged);
+            this.numericUpDownCacheTTL.ValueChanged += new System.EventHandler(this.numericUpDownCacheTTL_ValueChanged);
+            this.numericUpDownEventExpirationTime.ValueChanged += new System.EventHandler(this.numericUpDownEventExpirationTime_ValueChanged);
+            this.numericUpDownMonitorTime.ValueChanged += new System.EventHandler(this.numericUpDownMonitorTime_ValueChanged);
+            TypedNumber.Watch(RaiseCfgChangeEvent, numericUpDownAutoRefreshTime, numericUpDownCacheTTL, numericUpDownEventExpirationTime, numericUpDownMonitorTime);
 
         }
 
