@@ -14,6 +14,7 @@ using Xunit;
 namespace IDCollector.Tests
 {
     /// <summary>The Settings page (AdvancedPage) and its pages, driven through their own controls.</summary>
+    [Collection("Program")]
     public class SettingsTests : IDisposable
     {
         static SettingsTests() { TestEnvironment.Init(); }

@@ -9,7 +9,7 @@ namespace IDCollectorGUI.Pages.Advanced.View.Settings
     {
 
         /// <summary>
-        /// Loads the current settings into the controls before the TextChanged handlers below are
+        /// Loads the current settings into the controls before the handlers below are
         /// attached, so loading does not write back through them.
         /// </summary>
         public LoginsMonitorSettingsPage()
