@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using IDCollectorGUI.Pages.Gateways.Model;
 using IDCollectorGUI.Pages.Gateways.View;
@@ -83,6 +84,18 @@ namespace IDCollector.Tests
             add.OnServerSharedSecretValidityUpdate += (model, message) => error = message;
             Assert.False(add.ValidateServerDetails());
             Assert.Equal("Shared Secret can not be empty", error);
+        }
+
+        [Fact]
+        public void GatewayDialogShowsTheFieldErrorOfAnEmptyName()
+        {
+            AddEditGatewayModel add = NewGateway("", "192.0.2.12", "secret");
+            using (var dialog = new AddEditGatewayDlg(add))
+            {
+                Assert.False(add.ValidateServerDetails());
+                ErrorProvider errors = (ErrorProvider)typeof(AddEditGatewayDlg).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                Assert.Equal("Name can not be empty", errors.GetError(dialog.Controls.Find("textBoxObjectName", true).Single()));
+            }
         }
 
         [Fact]

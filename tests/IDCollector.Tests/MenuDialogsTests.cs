@@ -311,5 +311,18 @@ namespace IDCollector.Tests
             CloudConfiguration read = new CloudSettingsModel().CloudConfiguration;
             Assert.Equal(new[] { "", "client-1", "portal.menu.test" }, new[] { read.AccessKey, read.ClientId, read.Url });
         }
+
+        [Fact]
+        public void CloudDialogShowsTheFieldErrorOfABadUrl()
+        {
+            TestEnvironment.StartService();
+            using (var dialog = new CloudSettingsDialog())
+            {
+                dialog.Model.CloudConfiguration = new CloudConfiguration("Key-1", "client-1", "bad url!");
+                Assert.False(dialog.Model.ValidateCloudCredentials());
+                ErrorProvider errors = (ErrorProvider)typeof(CloudSettingsDialog).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                Assert.Equal("Please enter a valid Url", errors.GetError(dialog.Controls.Find("textBoxUrl", true).Single()));
+            }
+        }
     }
 }

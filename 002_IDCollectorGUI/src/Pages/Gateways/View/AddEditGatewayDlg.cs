@@ -547,7 +547,6 @@ namespace IDCollectorGUI.Pages.Gateways.View
             // 
             // errorProvider
             // 
-            this.errorProvider.BlinkRate = 0;
             this.errorProvider.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.NeverBlink;
             this.errorProvider.ContainerControl = this;
             this.errorProvider.Icon = ((System.Drawing.Icon)(resources.GetObject("errorProvider.Icon")));

@@ -245,7 +245,6 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
             // 
             // errorProvider
             // 
-            this.errorProvider.BlinkRate = 0;
             this.errorProvider.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.NeverBlink;
             this.errorProvider.ContainerControl = this;
             this.errorProvider.Icon = ((System.Drawing.Icon)(resources.GetObject("errorProvider.Icon")));
