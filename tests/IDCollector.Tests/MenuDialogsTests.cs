@@ -324,5 +324,18 @@ namespace IDCollector.Tests
                 Assert.Equal("Please enter a valid Url", errors.GetError(dialog.Controls.Find("textBoxUrl", true).Single()));
             }
         }
+
+        [Fact]
+        public void ParserHelpButtonInTheTitleBarOpensTheHelp()
+        {
+            using (var dialog = new AddEditPaserDialog())
+                Drive(dialog, () =>
+                {
+                    Button help = Find<Button>(dialog, "buttonHelp");
+                    Assert.True(Ui(help, () => help.Parent.ClientRectangle.Contains(help.Bounds)));
+                    Click(dialog, "buttonHelp");
+                    WaitForDialog<SyslogParserHelp>(dialog);
+                });
+        }
     }
 }

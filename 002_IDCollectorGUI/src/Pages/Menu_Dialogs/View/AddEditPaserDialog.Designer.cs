@@ -87,7 +87,6 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
             // buttonHelp
             // 
             this.buttonHelp.FlatAppearance.BorderSize = 0;
-            this.buttonHelp.Location = new System.Drawing.Point(516, 5);
             this.buttonHelp.Visible = true;
             this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
             // 
