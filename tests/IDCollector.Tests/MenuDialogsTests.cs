@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -336,6 +337,26 @@ namespace IDCollector.Tests
                     Click(dialog, "buttonHelp");
                     WaitForDialog<SyslogParserHelp>(dialog);
                 });
+        }
+
+        [Fact]
+        public void DialogOpensAtTheSamePlaceEachTime()
+        {
+            using (var main = new Form())
+            {
+                main.Show();
+                Func<Point> opened = () =>
+                {
+                    using (var dialog = new MessageDlg("Delete", "Delete it?", "", MessageDlgButtons.OK))
+                    {
+                        Point at = Point.Empty;
+                        dialog.Shown += (s, e) => at = dialog.Location;
+                        GuiCoreTests.ShowAndClick(dialog, "buttonOK");
+                        return at;
+                    }
+                };
+                Assert.Equal(opened(), opened());
+            }
         }
     }
 }

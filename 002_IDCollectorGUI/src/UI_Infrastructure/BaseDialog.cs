@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace IDCollectorGUI.UI_Infrastructure
@@ -49,6 +50,11 @@ namespace IDCollectorGUI.UI_Infrastructure
                 buttonOK.Click += (s, ev) => { m_bOkClickRunning = false; DialogResult = m_eOkClickResult; };
             }
             base.OnLoad(e);
+            // Mono centres on the parent only when it knows the active window; with none (no window
+            // manager) it would place each new dialog 22 px lower and further right than the last.
+            Form parent = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != this && f.Visible);
+            if (StartPosition == FormStartPosition.CenterParent && ActiveForm == null && parent != null)
+                Location = new Point(parent.Left + (parent.Width - Width) / 2, parent.Top + (parent.Height - Height) / 2);
         }
 
         private void panelDialogTitle_MouseDown(object sender, MouseEventArgs e)
