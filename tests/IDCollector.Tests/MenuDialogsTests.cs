@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -381,6 +382,52 @@ namespace IDCollector.Tests
 
             CloudConfiguration read = new CloudSettingsModel().CloudConfiguration;
             Assert.Equal(new[] { "", "client-1", "portal.menu.test" }, new[] { read.AccessKey, read.ClientId, read.Url });
+        }
+
+        [Fact]
+        public void CloudDialogShowsTheFieldErrorOfABadUrl()
+        {
+            TestEnvironment.StartService();
+            using (var dialog = new CloudSettingsDialog())
+            {
+                dialog.Model.CloudConfiguration = new CloudConfiguration("Key-1", "client-1", "bad url!");
+                Assert.False(dialog.Model.ValidateCloudCredentials());
+                ErrorProvider errors = (ErrorProvider)typeof(CloudSettingsDialog).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                Assert.Equal("Please enter a valid Url", errors.GetError(dialog.Controls.Find("textBoxUrl", true).Single()));
+            }
+        }
+
+        [Fact]
+        public void ParserHelpButtonInTheTitleBarOpensTheHelp()
+        {
+            using (var dialog = new AddEditPaserDialog())
+                Drive(dialog, () =>
+                {
+                    Button help = Find<Button>(dialog, "buttonHelp");
+                    Assert.True(Ui(help, () => help.Parent.ClientRectangle.Contains(help.Bounds)));
+                    Click(dialog, "buttonHelp");
+                    WaitForDialog<SyslogParserHelp>(dialog);
+                });
+        }
+
+        [Fact]
+        public void DialogOpensAtTheSamePlaceEachTime()
+        {
+            using (var main = new Form())
+            {
+                main.Show();
+                Func<Point> opened = () =>
+                {
+                    using (var dialog = new MessageDlg("Delete", "Delete it?", "", MessageDlgButtons.OK))
+                    {
+                        Point at = Point.Empty;
+                        dialog.Shown += (s, e) => at = dialog.Location;
+                        GuiCoreTests.ShowAndClick(dialog, "buttonOK");
+                        return at;
+                    }
+                };
+                Assert.Equal(opened(), opened());
+            }
         }
     }
 }
