@@ -9,6 +9,9 @@ namespace IDCollectorGUI.UI_Infrastructure
     /// </summary>
     public class DesignedTreeView : TreeView
     {
+        // Mono ignores DrawDefault in OwnerDrawAll, so there the tree draws its leaves too.
+        private static readonly bool s_bDrawLeaves = System.Type.GetType("Mono.Runtime") != null;
+
         private System.Drawing.Font tagFont = new System.Drawing.Font("Helvetica", 8, System.Drawing.FontStyle.Bold);
 
         private System.ComponentModel.IContainer components = null;
@@ -53,7 +56,7 @@ namespace IDCollectorGUI.UI_Infrastructure
 
         private void this_DrawNode(object sender, DrawTreeNodeEventArgs e)
         {
-            if (e.Node.Nodes.Count > 0 || System.Type.GetType("Mono.Runtime") != null)
+            if (e.Node.Nodes.Count > 0 || s_bDrawLeaves)
             {
                 // The glyph is a square inset by 20% of the row height on each side: a 20 px row
                 // gives factor 4 and a 12x12 glyph.
