@@ -44,10 +44,10 @@ namespace IDCollector.Tests
         }
 
         [Fact]
-        public void ImporterDropsInvalidKeysAndShortBodies()
+        public void ImporterDropsInvalidKeysShortBodiesAndBlankLines()
         {
             string target = NewFolder(), file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".idc");
-            File.WriteAllText(file, "bad/../Key\n: (\n:a (1)\n)\nShort\n: (\n)\nGood\n: (\n:a (1)\n)\n");
+            File.WriteAllText(file, "bad/../Key\n: (\n:a (1)\n)\nShort\n: (\n)\n\nGood\n: (\n\n:a (1)\n)\n");
             InFolder(target, () => Assert.Equal(Result.SUCCEEDED, new Importer(file).res));
 
             Assert.Equal(new[] { "Good.cfg" }, Array.ConvertAll(Directory.GetFiles(target), Path.GetFileName));

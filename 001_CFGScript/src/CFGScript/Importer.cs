@@ -32,7 +32,7 @@ namespace CFGScript
         private void initialize(string filename)
         {
             // Read the file line by line.
-            StreamReader file = new StreamReader(filename);
+            using (StreamReader file = new StreamReader(filename))
             if (file != null)
             {
                 String in_line;
@@ -45,6 +45,11 @@ namespace CFGScript
 
                 while ((in_line = file.ReadLine()) != null)
                 {
+                    if (in_line.Length == 0)
+                    {
+                        continue;
+                    }
+
                     // Lines starting with ')' or ':' belong to the current key's body. Any other
                     // line starts a new key.
                     if (in_line[0] != ')' && in_line[0] != ':')//if line is not property line, then it's a key.
