@@ -114,8 +114,8 @@ namespace IDCollectorGUI.Model
 			if (imp.res == Result.SUCCEEDED)
 			{
 				// After a good import the service restarts, and the data manipulator, query pools
-				// and filters reload from the new configuration. The Failure path does not restart
-				// the service.
+				// and filters reload from the new configuration. The Failure path restarts
+				// the service without reloading.
 				SyncChangeServiceState(true);
 				RaiseImportConfigStatusUpdate(fileName, ImportConfigStatus.Succcess);
 				DataManipulator.Instance.start();
@@ -124,6 +124,7 @@ namespace IDCollectorGUI.Model
 			}
 			else
 			{
+				SyncChangeServiceState(true);
 				RaiseImportConfigStatusUpdate(fileName, ImportConfigStatus.Failure);
 			}
 		}
