@@ -37,6 +37,16 @@ namespace IDCollector.Tests
         [Fact]
         public void RefreshDeliversLoginsGroupedByIP()
         {
+            // A refresh that failed while the service was stopped doesn't hold back the next one.
+            string error = null;
+            Action<string> onError = e => error = e;
+            Logins.OnPipeError += onError;
+            TestEnvironment.Net("stop");
+            Logins.Refresh();
+            Assert.True(TestEnvironment.WaitFor(() => error != null, 15000));
+            Logins.OnPipeError -= onError;
+            TestEnvironment.StartService();
+
             FeedAndRefresh("192.0.2.50,alice,ws1,corp,1700000000", "192.0.2.51,bob,ws2,corp,1700000100", "192.0.2.50,carol,ws1,corp,1700000200");
 
             Assert.Equal(new[] { "192.0.2.50", "192.0.2.51" }, Logins.AllEventRecords.Select(h => h.IP));

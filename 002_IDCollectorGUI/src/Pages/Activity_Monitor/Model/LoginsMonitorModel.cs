@@ -55,8 +55,8 @@ namespace IDCollectorGUI.Pages.Activity_Monitor.Model
 
         /// <summary>
         /// Only one refresh is pending at a time. Further calls do nothing and still return true.
-        /// The flag is cleared only when the ready file is deleted, so until then no new flush is
-        /// sent.
+        /// The flag is cleared when the ready file is deleted or the flush request fails, so until
+        /// then no new flush is sent.
         /// </summary>
         public bool Refresh()
         {
@@ -148,6 +148,8 @@ namespace IDCollectorGUI.Pages.Activity_Monitor.Model
                         break;
                     case pipeData.pipeSignalMessageIDs.IDC_MSG_LOGIN_EVENT_FLUSH_LOGS:
                         sType = "Refreshing logins records";
+                        m_FSWatcher.EnableRaisingEvents = false;
+                        lock (m_RefreshLock) { m_bRefreshing = false; }
                         break;
                     default:                        
                         sType = "unexpectedly";
