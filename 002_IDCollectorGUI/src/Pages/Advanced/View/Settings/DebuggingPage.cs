@@ -421,6 +421,7 @@ namespace IDCollectorGUI.Pages.Advanced.View.Settings
                 }
                 else lboxTopics.Items.Add(sTopic);
             }
+            if (!listDebugTopics.Any(t => t.ToLower() == "all")) checkBoxAllTopics.Checked = false;
 
 
             string sSeverity = SettingsProvider.Instance.Settings.m_sDebugSeverity;
@@ -546,12 +547,23 @@ namespace IDCollectorGUI.Pages.Advanced.View.Settings
                     // script runs.
                     var worker = new Thread(() =>
                     {
-                        process.Start();
-                        process.WaitForExit();
-                        // Shows when collection started, not when the script finished.
-                        labelLastCollectTime.Text = "Last time logs were collected: " + currentDateTime;
-                        PictureBoxloading.Visible = false;
-                        buttonCollect.Enabled = true; 
+                        bool bCollected = false;
+                        try
+                        {
+                            process.Start();
+                            process.WaitForExit();
+                            bCollected = true;
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        BeginInvoke((MethodInvoker)(() =>
+                        {
+                            // Shows when collection started, not when the script finished.
+                            if (bCollected) labelLastCollectTime.Text = "Last time logs were collected: " + currentDateTime;
+                            PictureBoxloading.Visible = false;
+                            buttonCollect.Enabled = true; 
+                        }));
                     });
                     worker.Start();
                 }
