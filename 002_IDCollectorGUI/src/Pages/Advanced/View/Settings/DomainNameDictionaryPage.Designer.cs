@@ -112,7 +112,6 @@ namespace IDCollectorGUI.Pages.Advanced.View.Settings
             this.dataGridViewAlias.Size = new System.Drawing.Size(691, 465);
             this.dataGridViewAlias.TabIndex = 65;
             this.dataGridViewAlias.ReadOnly = true;
-            this.dataGridViewAlias.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewAlias_CellContentDoubleClick);
             this.dataGridViewAlias.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewAlias_CellContentDoubleClick);
             // 
             // ColumnIndex
