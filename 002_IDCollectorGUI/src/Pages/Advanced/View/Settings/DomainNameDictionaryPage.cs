@@ -40,6 +40,7 @@ namespace IDCollectorGUI.Pages.Advanced.View.Settings
         private void Instance_OnSettingChange(object sender, EventArgs e)
         {
             fillDomainAliasesInfo();
+            EnableDisableButtons();
         }
 
         /// <summary>
@@ -55,7 +56,7 @@ namespace IDCollectorGUI.Pages.Advanced.View.Settings
             int counter = 1;
             foreach (string domainMap in domainDictionary)
             {
-                string[] mapSplit = domainMap.Split('=');
+                string[] mapSplit = domainMap.Split(new char[] { '=' }, 2);
                 if (mapSplit == null || mapSplit.Length < 2) return;
 
                 dataGridViewAlias.Rows.Add(counter, mapSplit[0], mapSplit[1]);
