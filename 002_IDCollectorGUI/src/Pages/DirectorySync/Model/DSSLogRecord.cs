@@ -18,7 +18,7 @@ namespace IDCollectorGUI.Pages.DirectorySync.Model
 		}
 		/// <summary>
 		/// Expects "timestamp|severity|topic|description", with the timestamp in Unix seconds.
-		/// Fields beyond the fourth are ignored.
+		/// Fields beyond the fourth are ignored; with fewer than four, the fields stay null.
 		/// </summary>
 		public DSSLogRecord(string a_sMessage) : base()
 		{
@@ -30,13 +30,11 @@ namespace IDCollectorGUI.Pages.DirectorySync.Model
 		       m_sDate = SharedUtils.UnixTimeStampToDateTime(Convert.ToUInt32(records[0])).ToString();
 			   m_sDescription = records[3];
 			   m_severity = records[1];
-			}
 
-			// With fewer than four fields nothing is assigned, so these trims rely on the base
-			// class and the severity field being non-null.
-			m_sTopic = m_sTopic.Trim();
-			m_sDescription = m_sDescription.Trim();
-			m_severity = m_severity.Trim();
+			   m_sTopic = m_sTopic.Trim();
+			   m_sDescription = m_sDescription.Trim();
+			   m_severity = m_severity.Trim();
+			}
 		}
 	}
 }
