@@ -83,8 +83,8 @@ namespace IDCollectorGUI.Pages.DirectorySync.Model
 				Logger.Instance.EnqueueMessage(ELoggerMessageType.WARNING, "no logs from service", ELoggingMethod.This);
 			}
 
-			// If returnVal is null only the warning is logged, and Split then throws here.
-			string[] toAdd = returnVal.Split('\n');
+			// If returnVal is null only the warning is logged, and it is treated as empty here.
+			string[] toAdd = (returnVal ?? String.Empty).Split('\n');
 
 			MethodInvoker newRecordsUpdate = null;
 			foreach (string sMessage in toAdd)
