@@ -240,7 +240,7 @@ namespace IDCollectorGUI.Pages.DirectorySync.View
             foreach (KeyValuePair<string, Dictionary<string, System.Collections.Generic.List<IdentitySourceModel>>> pair in idSourceDict) //pair is: domain, server dictionary
             {
                 string strDomain = string.IsNullOrEmpty(pair.Key) ? "Unspecified Domain" : pair.Key;
-                TreeNode newDomain = allNode.Nodes.Add(strDomain, strDomain, 0, 0);
+                TreeNode newDomain = allNode.Nodes.Add(pair.Key, strDomain, 0, 0);
                 // The lookup uses the raw domain key, not the "Unspecified Domain" display
                 // text, so an empty domain name still matches its saved entry.
                 var identitySortedList = m_Model.CurrentConfiguration.ContainsKey(pair.Key) ? m_Model.CurrentConfiguration[pair.Key].Values : null;
