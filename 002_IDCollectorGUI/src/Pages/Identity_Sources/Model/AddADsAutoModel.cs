@@ -235,35 +235,43 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
 
         private void TestCredentialsFinished(bool bSuccess, string sDescription)
         {
-            if (bSuccess) 
+            lock (m_FetchLockObj)
             {
+                // A result that arrives after the wizard was stopped or timed out is ignored.
+                if (FetchProcessStatus != FetchStatus.CHECK_CONNECTION)
+                {
+                    return;
+                }
+                if (bSuccess) 
+                {
 
-                // Watching starts only after a successful test, so an earlier deletion of the
-                // ready file is not taken as a result.
-                m_FileSystemWatcher.EnableRaisingEvents = true;
-                DataManipulator.Instance.storeCredentials(m_sDomain, m_sDCIP, m_bLDAPoverSSL);
-                IDCLibApi.Instance.SendMessage(new PipeMsg<bool>("AD", IDC_MSG.IDC_MSG_FETCH_DOMAIN_CONTROLLERS, handleFetchPipeResult));
-            }
-            else 
-            {
-                // The failure kind is picked from the text prefix; any text other than "Unable" or
-                // "Service" counts as invalid credentials.
-                if (sDescription.StartsWith("Unable"))
-                {
-                    FetchProcessStatus = FetchStatus.CONNECTION_ERROR;
-                    Logger.Instance.EnqueueMessage(ELoggerMessageType.ERROR, string.Format("Credentials test for domain {0} failed for connection error", m_sDomain));
+                    // Watching starts only after a successful test, so an earlier deletion of the
+                    // ready file is not taken as a result.
+                    m_FileSystemWatcher.EnableRaisingEvents = true;
+                    DataManipulator.Instance.storeCredentials(m_sDomain, m_sDCIP, m_bLDAPoverSSL);
+                    IDCLibApi.Instance.SendMessage(new PipeMsg<bool>("AD", IDC_MSG.IDC_MSG_FETCH_DOMAIN_CONTROLLERS, handleFetchPipeResult));
                 }
-                else if (sDescription.StartsWith("Service"))
+                else 
                 {
-                    FetchProcessStatus = FetchStatus.PIPE_FAILURE;
-                    Logger.Instance.EnqueueMessage(ELoggerMessageType.ERROR, string.Format("Credentials test for domain {0} failed for pipe failure", m_sDomain));
-                }
-                else
-                {
-                    FetchProcessStatus = FetchStatus.INVALID_CREDENTIALS;
-                    Logger.Instance.EnqueueMessage(ELoggerMessageType.WARNING, string.Format("Credentials for domain {0} have been found invalid", m_sDomain));
-                }
+                    // The failure kind is picked from the text prefix; any text other than "Unable" or
+                    // "Service" counts as invalid credentials.
+                    if (sDescription.StartsWith("Unable"))
+                    {
+                        FetchProcessStatus = FetchStatus.CONNECTION_ERROR;
+                        Logger.Instance.EnqueueMessage(ELoggerMessageType.ERROR, string.Format("Credentials test for domain {0} failed for connection error", m_sDomain));
+                    }
+                    else if (sDescription.StartsWith("Service"))
+                    {
+                        FetchProcessStatus = FetchStatus.PIPE_FAILURE;
+                        Logger.Instance.EnqueueMessage(ELoggerMessageType.ERROR, string.Format("Credentials test for domain {0} failed for pipe failure", m_sDomain));
+                    }
+                    else
+                    {
+                        FetchProcessStatus = FetchStatus.INVALID_CREDENTIALS;
+                        Logger.Instance.EnqueueMessage(ELoggerMessageType.WARNING, string.Format("Credentials for domain {0} have been found invalid", m_sDomain));
+                    }
 
+                }
             }
         }
 
