@@ -142,6 +142,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
         void subParser_OnVerificationRequest(SyslogSubParserModel subParser, string verifyingMessage)
         {
             SyslogParsersManager.Instance.OnValidationResult += new Action<bool, string>(Instance_OnValidationResult);
+            m_ValidationFinished.Reset();
             SyslogParsersManager.Instance.ValidateParser(Parser);
 
             if (m_ValidationFinished.WaitOne(1000))
@@ -178,11 +179,11 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
                     string[] regexResults = responseError.Split(';');
 
                     string strSubParserIndexArr = string.Empty;
-                    for (int i = 0; i < regexResults.Length; ++i)
+                    for (int i = 0; i < regexResults.Length && i < Parser.SubParsers.Count; ++i)
                     {
                         // The error string is split on ';' with one entry per sub-parser in list
-                        // order; an empty entry means that sub-parser is fine. More entries than
-                        // sub-parsers would throw.
+                        // order; an empty entry means that sub-parser is fine. Entries beyond the
+                        // sub-parsers are ignored.
                         Parser.SubParsers[i].NotifyInvalidRegex(regexResults[i]);
 
                         if (!string.IsNullOrEmpty(regexResults[i]))
