@@ -276,6 +276,11 @@ namespace IDCollector.Tests
             ISM.AddSyslogServer(add.SyslogServer);
             SyslogServerModel syslog = Listed<SyslogServerModel>("192.0.2.31");
             Assert.Equal(new object[] { "syslog one", 514u, add.SyslogServer.ParserUid }, new object[] { syslog.Name, syslog.Port, syslog.ParserUid });
+            var twin = new AddEditSyslogServerModel(null);
+            twin.SyslogServer.Name = "syslog one";
+            twin.SyslogServer.Host = "192.0.2.33";
+            twin.SyslogServer.ParserUid = add.SyslogServer.ParserUid;
+            Assert.False(twin.ValidateServerDetails(false));
 
             bool refused = false;
             parsers.OnDeleteParserFailure += x => refused = true;

@@ -118,9 +118,9 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
                 }
                 bRes = false;
             }
-            // The duplicate-name check runs only when editing a server whose name changed; a new
-            // server's name is not checked here.
-            if(!IsNewServer && NameChanged && checkNameExist())
+            // The duplicate-name check runs for a new server, or when editing a server whose name
+            // changed.
+            if((IsNewServer || NameChanged) && checkNameExist())
 
             {
                 if (OnServerNameValidityUpdate != null)
