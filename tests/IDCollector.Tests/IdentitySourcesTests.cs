@@ -215,6 +215,8 @@ namespace IDCollector.Tests
             {
                 DataManipulator.Instance.SavePeriodicFetchDCsDomainsList(new List<FetchDCsDomainsModel> { new FetchDCsDomainsModel("periodic.example.org", dc) });
                 ResCFGWrapper.setIsPeriodicFetchDCsEnabled(true);
+                // An ignored host whose name merely contains the new one doesn't hide it.
+                ResCFGWrapper.setPeriodicFetchDCsIgnoreList("old-" + dc);
                 if (atServiceStart)
                     TestEnvironment.Net("stop");
                 else
@@ -226,6 +228,7 @@ namespace IDCollector.Tests
             {
                 ISM.OnPeriodicFetchStatusUpdate -= onNotice;
                 ResCFGWrapper.setIsPeriodicFetchDCsEnabled(false);
+                ResCFGWrapper.setPeriodicFetchDCsIgnoreList("");
             }
 
             AddADsAutoModel discovered = ISM.AddADAutoModel;

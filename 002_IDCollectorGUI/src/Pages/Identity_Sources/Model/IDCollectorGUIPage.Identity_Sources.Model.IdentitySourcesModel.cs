@@ -639,7 +639,8 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
                 Logger.Instance.EnqueueMessage(ELoggerMessageType.ERROR, String.Format("Missing periodic fetch process details"), ELoggingMethod.This);
             }
 
-            m_FetchedDCs = DataManipulator.Instance.getIdentitySources(true).Select(x => new { x, Enabled = (x.Enabled = !ignoreList.Contains(x.Host)) }).Select(a => a.x).ToList<IdentitySourceModel>();
+            string[] ignoredHosts = ignoreList.Split(new[] { ',', ';', ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            m_FetchedDCs = DataManipulator.Instance.getIdentitySources(true).Select(x => new { x, Enabled = (x.Enabled = !ignoredHosts.Contains(x.Host)) }).Select(a => a.x).ToList<IdentitySourceModel>();
             foreach (IdentitySourceModel model in m_FetchedDCs)
             {
                 if (model.Enabled == true)
