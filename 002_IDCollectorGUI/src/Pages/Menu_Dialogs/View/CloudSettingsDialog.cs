@@ -46,6 +46,12 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
         public CloudSettingsDialog(CloudSettingsModel a_Model) : this()
         {
             Model = a_Model;
+            m_credentialsChanged = false;
+
+            setModelEvents();
+
+            // update view
+            DisplayCloudSettingsData();
         }
 
         public bool CredentialsChanged
