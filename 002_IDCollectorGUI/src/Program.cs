@@ -15,6 +15,8 @@ namespace IDCollectorGUI
 {
     static class Program
     {
+        private static Mutex singleInstanceMutex;
+
         private static void LogException(Exception e)
         {
             DateTime now = DateTime.Now;
@@ -61,6 +63,11 @@ namespace IDCollectorGUI
             // Background parts are stopped before a new instance of the executable is started.
             TerminateApplicationThreads();
             Application.Exit();
+            if (null != singleInstanceMutex)
+            {
+                singleInstanceMutex.ReleaseMutex();
+                singleInstanceMutex.Close();
+            }
             Process.Start(Application.ExecutablePath);
         }               
              
@@ -76,6 +83,7 @@ namespace IDCollectorGUI
                 {
                     if (isOnly)
                     {
+                        singleInstanceMutex = m;
                         // These two calls must run before any window is created.
                         Application.EnableVisualStyles();
                         Application.SetCompatibleTextRenderingDefault(false);

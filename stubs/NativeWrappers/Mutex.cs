@@ -35,6 +35,17 @@ namespace IDCollectorGUI
             return File.Exists(cmdline) && File.ReadAllText(cmdline).Contains(Path.GetFileName(Assembly.GetEntryAssembly().Location));
         }
 
+        /// <summary>Gives up ownership, so that a new start may take the mutex.</summary>
+        public void ReleaseMutex()
+        {
+            Dispose();
+        }
+
+        public void Close()
+        {
+            Dispose();
+        }
+
         public void Dispose()
         {
             if (m_bOwned)
