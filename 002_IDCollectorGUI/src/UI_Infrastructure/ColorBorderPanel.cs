@@ -19,9 +19,9 @@ namespace IDCollectorGUI.UI_Infrastructure
     {
       base.OnPaint(e);
 
-      // Drawn on the clip rectangle, so only the part being repainted gets bordered; a width of 2
+      // Drawn on the client rectangle, so the border follows the panel's outer edge; a width of 2
       // straddles the edge.
-      e.Graphics.DrawRectangle(new Pen(new SolidBrush(colorBorder), 2), e.ClipRectangle);
+      e.Graphics.DrawRectangle(new Pen(new SolidBrush(colorBorder), 2), this.ClientRectangle);
     }
 
     public Color BorderColor
