@@ -142,13 +142,18 @@ namespace IDCollectorGUI.UI_Infrastructure
 
         public Buttons DefaultSelection
         {
-            set { m_eDefaultSelection = value; }
+            set { m_eDefaultSelection = value; SelectedButton = value; }
             get { return m_eDefaultSelection; }
         }
 
         public Buttons SelectedButton
         {
-            set { m_eSelectedButton = value; }
+            set
+            {
+                m_eSelectedButton = value;
+                checkBoxLeft.Checked = value == Buttons.Left;
+                checkBoxRight.Checked = value == Buttons.Right;
+            }
             get { return m_eSelectedButton; }
         }
     }
