@@ -1521,9 +1521,9 @@ namespace IDCollectorGUI.Utils.Data {
                     IFwsetWrapper wrapperSet = FwsetHelper.Instance.LoadFromStr(sStatesList);
                     Logger.Instance.EnqueueMessage(ELoggerMessageType.DEBUG, "ADs stats string: " + wrapperSet, ELoggingMethod.This);
                     if (wrapperSet == null) {
-                        // A null stats set returns at once, so any later prefix in m_sources is
-                        // not read on that call.
-                        return;
+                        // A null stats set is skipped, and the next prefix in m_sources is still
+                        // read on that call.
+                        continue;
                     }
                     IFwsetWrapperIterator iter = wrapperSet.GetIter();
                     IFwsetWrapper wrapper;
