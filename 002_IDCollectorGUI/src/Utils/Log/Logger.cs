@@ -50,7 +50,7 @@ namespace IDCollectorGUI.Utils.Log
 			// The path is joined by plain concatenation, so logFilesPath must end with a
 			// separator.
 			fileInWritePath = string.Format("{0}{1}_{2}.log", m_sLogsPath, LOG_FILE_NAME, 0);
-			FileStream logFile = new FileStream(fileInWritePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+			FileStream logFile = new FileStream(fileInWritePath, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
 			m_CurrentFile = new StreamWriter(logFile, Encoding.ASCII);
             // A foreground thread, so the process stays alive until Dispose clears m_bShouldRun.
             m_DequeueThread = new Thread(x => AsyncDequeuer());
@@ -204,6 +204,7 @@ namespace IDCollectorGUI.Utils.Log
 		public void Dispose()
         {
             m_bShouldRun = false;
+            m_DequeueThread.Join();
             m_CurrentFile.Close();
         }
     }
