@@ -215,6 +215,8 @@ namespace IDCollector.Tests
             {
                 DataManipulator.Instance.SavePeriodicFetchDCsDomainsList(new List<FetchDCsDomainsModel> { new FetchDCsDomainsModel("periodic.example.org", dc) });
                 ResCFGWrapper.setIsPeriodicFetchDCsEnabled(true);
+                // An ignored host whose name merely contains the new one doesn't hide it.
+                ResCFGWrapper.setPeriodicFetchDCsIgnoreList("old-" + dc);
                 if (atServiceStart)
                     TestEnvironment.Net("stop");
                 else
@@ -226,6 +228,7 @@ namespace IDCollector.Tests
             {
                 ISM.OnPeriodicFetchStatusUpdate -= onNotice;
                 ResCFGWrapper.setIsPeriodicFetchDCsEnabled(false);
+                ResCFGWrapper.setPeriodicFetchDCsIgnoreList("");
             }
 
             AddADsAutoModel discovered = ISM.AddADAutoModel;
@@ -276,6 +279,11 @@ namespace IDCollector.Tests
             ISM.AddSyslogServer(add.SyslogServer);
             SyslogServerModel syslog = Listed<SyslogServerModel>("192.0.2.31");
             Assert.Equal(new object[] { "syslog one", 514u, add.SyslogServer.ParserUid }, new object[] { syslog.Name, syslog.Port, syslog.ParserUid });
+            var twin = new AddEditSyslogServerModel(null);
+            twin.SyslogServer.Name = "syslog one";
+            twin.SyslogServer.Host = "192.0.2.33";
+            twin.SyslogServer.ParserUid = add.SyslogServer.ParserUid;
+            Assert.False(twin.ValidateServerDetails(false));
 
             bool refused = false;
             parsers.OnDeleteParserFailure += x => refused = true;
