@@ -87,7 +87,7 @@ namespace IDCollectorGUI
                         // These two calls must run before any window is created.
                         Application.EnableVisualStyles();
                         Application.SetCompatibleTextRenderingDefault(false);
-                        Logger.Init(ResCFGWrapper.getServiceDebugPath(), (ELoggerMessageType)(int)ResCFGWrapper.getGUILoggerLevel(), ResCFGWrapper.getGUILoggerMaxFileSize(), ResCFGWrapper.getGUILoggerMaxFilesNumber());
+                        Logger.Init(ResCFGWrapper.getServiceDebugPath(), (ELoggerMessageType)ResCFGWrapper.getGUILoggerLevel(), ResCFGWrapper.getGUILoggerMaxFileSize(), ResCFGWrapper.getGUILoggerMaxFilesNumber());
                         DataManipulator.Instance.start();
                         // Only exceptions on the UI thread reach this handler. It is attached
                         // after start, so failures inside start are not covered by it.

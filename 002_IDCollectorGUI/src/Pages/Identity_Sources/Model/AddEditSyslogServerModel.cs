@@ -86,7 +86,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
 
         }
         /// <summary>
-        /// Same First/catch pattern as checkNameExist; the casts assume every stored entry is a
+        /// Same First/catch pattern as checkNameExist; the cast assumes every stored entry is a
         /// SyslogServerModel, and a failed cast also ends up as false.
         /// </summary>
         public bool checkIPPortExists()
@@ -94,7 +94,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
             try
             {
                 var SyslogServerObjects = DataManipulator.Instance.GetSyslogServers();
-                SyslogServerObjects.First(x => ((IdentitySourceModel)x).Host.Equals(SyslogServer.Host) && ((SyslogServerModel)x).Port == SyslogServer.Port);
+                SyslogServerObjects.First(x => x.Host.Equals(SyslogServer.Host) && ((SyslogServerModel)x).Port == SyslogServer.Port);
                 return true;
             }
             catch
