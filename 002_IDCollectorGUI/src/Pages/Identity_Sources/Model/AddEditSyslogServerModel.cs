@@ -118,9 +118,9 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
                 }
                 bRes = false;
             }
-            // The duplicate-name check runs for a new server, or when editing a server whose name
-            // changed.
-            if((IsNewServer || NameChanged) && checkNameExist())
+            // The duplicate-name check runs when the name differs from the stored one, which for a
+            // new server (stored name empty) is any name.
+            if(NameChanged && checkNameExist())
 
             {
                 if (OnServerNameValidityUpdate != null)
