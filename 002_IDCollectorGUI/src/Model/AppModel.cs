@@ -110,13 +110,13 @@ namespace IDCollectorGUI.Model
 			RaiseImportConfigStatusUpdate(fileName, ImportConfigStatus.InProgress);
 			Thread.Sleep(500);
 			Importer imp = new Importer(fileName);
+			// The service restarts whatever the result.
+			SyncChangeServiceState(true);
 
 			if (imp.res == Result.SUCCEEDED)
 			{
-				// After a good import the service restarts, and the data manipulator, query pools
-				// and filters reload from the new configuration. The Failure path restarts
-				// the service without reloading.
-				SyncChangeServiceState(true);
+				// After a good import the data manipulator, query pools and filters reload from
+				// the new configuration; a failed one reloads nothing.
 				RaiseImportConfigStatusUpdate(fileName, ImportConfigStatus.Succcess);
 				DataManipulator.Instance.start();
 				QueryPoolsManager.Init(m_IdentitySources);
@@ -124,7 +124,6 @@ namespace IDCollectorGUI.Model
 			}
 			else
 			{
-				SyncChangeServiceState(true);
 				RaiseImportConfigStatusUpdate(fileName, ImportConfigStatus.Failure);
 			}
 		}
