@@ -26,8 +26,7 @@ namespace IDCollectorGUI.UI_Infrastructure
             InitializeComponent();
             // This runs before any caller can set DefaultSelection, so the field still holds Left
             // and the left box starts checked.
-            checkBoxLeft.Checked = m_eDefaultSelection == Buttons.Left;
-            checkBoxRight.Checked = m_eDefaultSelection == Buttons.Right;
+            SelectedButton = m_eDefaultSelection;
         }
 
         protected override void Dispose(bool disposing)
