@@ -331,6 +331,9 @@ namespace IDCollector.Tests
             Assert.Equal(new object[] { "edir 192.0.2.41", "edir.example.org", true, add.eDirectoryServer.CertificateFP },
                          new object[] { edir.Name, edir.Domain, edir.Trusted, edir.CertificateFP });
             Assert.NotEmpty(edir.CertificateFP);
+            AddEditeDirectoryModel twin = NewEDirectory("192.0.2.43");
+            twin.eDirectoryServer.Name = edir.Name;
+            Assert.False(twin.ValidateServerDetails());
             EditThenDelete(edir.Host, () => { ISM.EditeDirectoryModel.eDirectoryServer.Host = "192.0.2.42"; ISM.EditeDirectory(); }, "192.0.2.42");
         }
 

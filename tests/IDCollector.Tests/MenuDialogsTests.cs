@@ -139,6 +139,44 @@ namespace IDCollector.Tests
             }
         }
 
+        [Fact]
+        public void NewQueryPoolDialogGivenTheForestAloneAddsItsPool()
+        {
+            TestEnvironment.StartService();
+            QueryPoolsManager pools = TestEnvironment.Model.QueryPools;
+            using (var dialog = new AddEditQueryPool(pools.ForestProvider))
+                dialog.Controls.Find("textBoxObjectName", true).Single().Text = "forest pool";
+            pools.AddNewQP();
+            Assert.Contains("forest pool", DM.getQueryPoolsNames());
+            pools.DeleteQP(pools.QueryPools.Single(p => p.Name == "forest pool"));
+        }
+
+        /// <summary>How many handlers the manager's events hold.</summary>
+        private static int Handlers(object manager)
+        {
+            return manager.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Select(f => f.GetValue(manager) as MulticastDelegate).Where(d => d != null).Sum(d => d.GetInvocationList().Length);
+        }
+
+        [Fact]
+        public void ClosedListDialogsNoLongerAnswerTheirManagers()
+        {
+            var dialogs = new Tuple<object, Func<Form>>[]
+            {
+                Tuple.Create<object, Func<Form>>(DomainsManager.Instance, () => new DomainsDialog()),
+                Tuple.Create<object, Func<Form>>(TestEnvironment.Model.QueryPools, () => new QueryPoolsDialog(TestEnvironment.Model.QueryPools)),
+                Tuple.Create<object, Func<Form>>(TestEnvironment.Model.FiltersList, () => new FiltersListDialog(TestEnvironment.Model.FiltersList)),
+                Tuple.Create<object, Func<Form>>(SyslogParsersManager.Instance, () => new SyslogParsersDialog()),
+            };
+            foreach (var dialog in dialogs)
+            {
+                int before = Handlers(dialog.Item1);
+                // Shown and closed as the menu does, without disposing it.
+                Drive(dialog.Item2(), () => { });
+                Assert.Equal(before, Handlers(dialog.Item1));
+            }
+        }
+
         /// <summary>Shows the filter editor's page of that kind, as its side button does.</summary>
         private static DomainFilterPage ShowPage(AddEditFilterDialog editor, string kind)
         {

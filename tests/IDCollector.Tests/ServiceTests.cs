@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using IDCollectorGUI.Model;
@@ -39,7 +40,7 @@ namespace IDCollector.Tests
         private static string ServicePid() { return File.ReadAllText(ResCFGWrapper.getProgramdataPath() + "Runtime/IDCService.pid").Trim(); }
 
         [Fact]
-        public void IDCLibApiDeliversTheReplyAndReportsAStoppedServiceAsAFailure()
+        public void IDCLibApiDeliversEachReplyThoughALateOneAndReportsAStoppedServiceAsAFailure()
         {
             TestEnvironment.StartService();
             DomainsManager.Instance.AddDomain(new DomainModel { Name = "pipe.test", Username = "PIPE\\admin", Password = "secret" }, true);
@@ -52,6 +53,24 @@ namespace IDCollector.Tests
             for (int i = 0; i < 20; i++)
                 askUser();
             for (int i = 0; i < 20; i++)
+                Assert.Equal(Tuple.Create(true, "PIPE\\admin"), Take(replies));
+
+            // The first message times out while the service is held; its late reply leaves the
+            // two messages queued behind it their own replies.
+            Action<string> signal = name => Process.Start("kill", "-" + name + " " + ServicePid()).WaitForExit();
+            signal("STOP");
+            try
+            {
+                askUser();
+                Assert.False(Take(replies, 30000).Item1);
+                askUser();
+                askUser();
+            }
+            finally
+            {
+                signal("CONT");
+            }
+            for (int i = 0; i < 2; i++)
                 Assert.Equal(Tuple.Create(true, "PIPE\\admin"), Take(replies));
 
             TestEnvironment.Net("stop");

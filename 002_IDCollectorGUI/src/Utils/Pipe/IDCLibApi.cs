@@ -45,8 +45,8 @@ namespace IDCollectorGUI.Utils.Pipe
         private Thread m_DequeuerThread;
 
         /// <summary>
-        /// Starts signaled and is reset for each dequeued message; SendPipe sets it when the reply
-        /// arrives, and the dequeuer sets it itself on timeout.
+        /// Starts signaled and is reset for each dequeued message; SendPipe sets it when the current
+        /// message's reply arrives, and the dequeuer sets it itself on timeout.
         /// </summary>
         private ManualResetEvent m_MessgaeHandled;
         /// <summary>
@@ -189,11 +189,12 @@ namespace IDCollectorGUI.Utils.Pipe
                 {
                     m_MessgaeHandled.Reset();
                     m_CurrentMsg = msg;
-                    // Reset only after checking emptiness, so a message enqueued between the
-                    // dequeue and this check keeps the event set.
-                    if (m_MessagesQueue.IsEmpty)
+                    // Reset before checking emptiness and set again while a message waits, so one
+                    // enqueued at any moment keeps the event set.
+                    m_MessageInQueue.Reset();
+                    if (!m_MessagesQueue.IsEmpty)
                     {
-                        m_MessageInQueue.Reset();
+                        m_MessageInQueue.Set();
                     }
                     // Sent on a pool thread so that this thread can enforce the timeout while the
                     // pipe call blocks.
@@ -243,11 +244,12 @@ namespace IDCollectorGUI.Utils.Pipe
                     }
                 }
                 // Matched before the set: once set, the dequeuer moves on and may replace
-                // m_CurrentMsg. A reply after the timeout (m_CurrentMsg cleared) skips the callback.
+                // m_CurrentMsg. A reply after the timeout (m_CurrentMsg cleared) skips both: the
+                // dequeuer set the event itself, and it may now wait for the next message's reply.
                 bool bCurrent = msg == m_CurrentMsg;
-                m_MessgaeHandled.Set();
                 if (bCurrent)
                 {
+                    m_MessgaeHandled.Set();
                     Logger.Instance.EnqueueMessage(ELoggerMessageType.INFO, string.Format("Pipe msg {0} returned {1} with return value {2}", msg.Message.ToString(), res ? "successfuly" : "unsuccessfully", retVal), ELoggingMethod.This);
                     (msg as PipeMsg<string>).RaiseCallback(res, retVal);
                 }
@@ -279,9 +281,9 @@ namespace IDCollectorGUI.Utils.Pipe
                     }
                 }
                 bool bCurrent = msg == m_CurrentMsg;
-                m_MessgaeHandled.Set();
                 if (bCurrent)
                 {
+                    m_MessgaeHandled.Set();
                     Logger.Instance.EnqueueMessage(ELoggerMessageType.INFO, string.Format("Pipe msg {0} returned {1} with return value {2}", msg.Message.ToString(), res ? "successfuly" : "unsuccessfully", retVal), ELoggingMethod.This);
                     (msg as PipeMsg<bool>).RaiseCallback(res, retVal);
                 }

@@ -184,9 +184,9 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
                 bValidServerProperties = false;
             }
 
-            // The name duplicate check runs only when editing and the name differs from the
-            // original; renaming a server to its own name passes.
-            if (!IsNewServer && !OldName.Equals(eDirectoryServer.Name) && checkNameExist(eDirectoryServer.Name))
+            // The name duplicate check runs when the name differs from the original (empty for a
+            // new server); renaming a server to its own name passes.
+            if (!OldName.Equals(eDirectoryServer.Name) && checkNameExist(eDirectoryServer.Name))
             {
                 if (OnServerNameValidityUpdate != null)
                 {

@@ -37,11 +37,11 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
 			InitializeComponent();
 		}
 
-		public AddEditQueryPool(IForestProvider a_ForestProvider) : this(a_ForestProvider, null, true) { }
+		public AddEditQueryPool(IForestProvider a_ForestProvider) : this(a_ForestProvider, QueryPoolsManager.Instance.NewQPModel, true) { }
 
 		/// <summary>
-		/// Model must not be null: it is read at once and its events are hooked, so the
-		/// one-argument overload passing null fails here.
+		/// Model must not be null: it is read at once and its events are hooked. The one-argument
+		/// overload edits the manager's new model, which AddNewQP then adds.
 		/// </summary>
 		public AddEditQueryPool(IForestProvider a_ForestProvider, QueryPoolModel a_Model, bool a_bNewQP) : this()
 		{

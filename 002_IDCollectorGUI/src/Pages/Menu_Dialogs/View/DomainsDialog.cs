@@ -15,9 +15,17 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
         public DomainsDialog()
             : this("Domain")
         {
+            Action<string> pipeError = x => PipeErrorNotifier.RaiseNotification(this, x);
             DomainsManager.Instance.OnDomainsChange += new EventHandler(DomainsManager_OnDomainsChange);
             DomainsManager.Instance.OnDeleteDomainFailure += new EventHandler(Instance_OnDeleteDomainFailure);
-            DomainsManager.Instance.OnPipeError += (x => PipeErrorNotifier.RaiseNotification(this, x));
+            DomainsManager.Instance.OnPipeError += pipeError;
+            // The menu never shows a closed dialog again, so it stops answering the shared manager.
+            FormClosed += (s, e) =>
+            {
+                DomainsManager.Instance.OnDomainsChange -= DomainsManager_OnDomainsChange;
+                DomainsManager.Instance.OnDeleteDomainFailure -= Instance_OnDeleteDomainFailure;
+                DomainsManager.Instance.OnPipeError -= pipeError;
+            };
             // The window handle does not exist yet, so the grid is filled directly instead of
             // waiting for a change event.
             UpdateDomains();

@@ -19,8 +19,14 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
             : base("Filter")
         {
             m_Manager = a_Manager;
+            Action<string> pipeError = x => PipeErrorNotifier.RaiseNotification(this, x);
             m_Manager.OnFiltersListChange += new EventHandler(DomainsManager_OnDomainsChange);
-            m_Manager.OnPipeError += (x => PipeErrorNotifier.RaiseNotification(this, x));
+            m_Manager.OnPipeError += pipeError;
+            FormClosed += (s, e) =>
+            {
+                m_Manager.OnFiltersListChange -= DomainsManager_OnDomainsChange;
+                m_Manager.OnPipeError -= pipeError;
+            };
             UpdateDomains();
         }
 

@@ -18,8 +18,14 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
             : base("Query Pool")
         {
             m_Manager = a_Manager;
+            Action<string> pipeError = x => PipeErrorNotifier.RaiseNotification(this, x);
             m_Manager.OnQueryPoolsChange += new EventHandler(DomainsManager_OnDomainsChange);
-            m_Manager.OnPipeError += (x => PipeErrorNotifier.RaiseNotification(this, x));
+            m_Manager.OnPipeError += pipeError;
+            FormClosed += (s, e) =>
+            {
+                m_Manager.OnQueryPoolsChange -= DomainsManager_OnDomainsChange;
+                m_Manager.OnPipeError -= pipeError;
+            };
             UpdateDomains();
         }
 

@@ -16,9 +16,16 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
         public SyslogParsersDialog()
             : base("Syslog Parser")
         {
+            Action<string> pipeError = x => PipeErrorNotifier.RaiseNotification(this, x);
             Manager.OnParsersUpdate += new EventHandler(DomainsManager_OnDomainsChange);
             Manager.OnDeleteParserFailure += ShowDeleteFailure;
-            Manager.OnPipeError += (x => PipeErrorNotifier.RaiseNotification(this, x));
+            Manager.OnPipeError += pipeError;
+            FormClosed += (s, e) =>
+            {
+                Manager.OnParsersUpdate -= DomainsManager_OnDomainsChange;
+                Manager.OnDeleteParserFailure -= ShowDeleteFailure;
+                Manager.OnPipeError -= pipeError;
+            };
             UpdateDomains();
         }
 
