@@ -186,7 +186,7 @@ namespace IDCollectorGUI.Pages.Identity_Sources.Model
 
             // The name duplicate check runs when the name differs from the original (empty for a
             // new server); renaming a server to its own name passes.
-            if (!OldName.Equals(eDirectoryServer.Name) && checkNameExist(eDirectoryServer.Name))
+            if (NameChanged && checkNameExist(eDirectoryServer.Name))
             {
                 if (OnServerNameValidityUpdate != null)
                 {

@@ -15,16 +15,15 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
         public DomainsDialog()
             : this("Domain")
         {
-            Action<string> pipeError = x => PipeErrorNotifier.RaiseNotification(this, x);
             DomainsManager.Instance.OnDomainsChange += new EventHandler(DomainsManager_OnDomainsChange);
             DomainsManager.Instance.OnDeleteDomainFailure += new EventHandler(Instance_OnDeleteDomainFailure);
-            DomainsManager.Instance.OnPipeError += pipeError;
+            DomainsManager.Instance.OnPipeError += Manager_OnPipeError;
             // The menu never shows a closed dialog again, so it stops answering the shared manager.
             FormClosed += (s, e) =>
             {
                 DomainsManager.Instance.OnDomainsChange -= DomainsManager_OnDomainsChange;
                 DomainsManager.Instance.OnDeleteDomainFailure -= Instance_OnDeleteDomainFailure;
-                DomainsManager.Instance.OnPipeError -= pipeError;
+                DomainsManager.Instance.OnPipeError -= Manager_OnPipeError;
             };
             // The window handle does not exist yet, so the grid is filled directly instead of
             // waiting for a change event.
@@ -54,6 +53,11 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
         void Instance_OnDeleteDomainFailure(object sender, EventArgs e)
         {
             ShowDeleteFailure("Domain is currently being used");
+        }
+
+        protected void Manager_OnPipeError(string a_sError)
+        {
+            PipeErrorNotifier.RaiseNotification(this, a_sError);
         }
 
         protected void ShowDeleteFailure(string a_sReason)

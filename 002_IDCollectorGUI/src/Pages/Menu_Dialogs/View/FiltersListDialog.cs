@@ -3,7 +3,6 @@ using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using IDCollectorGUI.Pages.Menu_Dialogs.Model;
-using IDCollectorGUI.Utils.Pipe;
 
 namespace IDCollectorGUI.Pages.Menu_Dialogs.View
 {
@@ -19,13 +18,12 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
             : base("Filter")
         {
             m_Manager = a_Manager;
-            Action<string> pipeError = x => PipeErrorNotifier.RaiseNotification(this, x);
             m_Manager.OnFiltersListChange += new EventHandler(DomainsManager_OnDomainsChange);
-            m_Manager.OnPipeError += pipeError;
+            m_Manager.OnPipeError += Manager_OnPipeError;
             FormClosed += (s, e) =>
             {
                 m_Manager.OnFiltersListChange -= DomainsManager_OnDomainsChange;
-                m_Manager.OnPipeError -= pipeError;
+                m_Manager.OnPipeError -= Manager_OnPipeError;
             };
             UpdateDomains();
         }

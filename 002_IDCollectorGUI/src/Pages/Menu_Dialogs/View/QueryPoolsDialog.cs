@@ -3,7 +3,6 @@ using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using IDCollectorGUI.Pages.Menu_Dialogs.Model;
-using IDCollectorGUI.Utils.Pipe;
 
 namespace IDCollectorGUI.Pages.Menu_Dialogs.View
 {
@@ -18,13 +17,12 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
             : base("Query Pool")
         {
             m_Manager = a_Manager;
-            Action<string> pipeError = x => PipeErrorNotifier.RaiseNotification(this, x);
             m_Manager.OnQueryPoolsChange += new EventHandler(DomainsManager_OnDomainsChange);
-            m_Manager.OnPipeError += pipeError;
+            m_Manager.OnPipeError += Manager_OnPipeError;
             FormClosed += (s, e) =>
             {
                 m_Manager.OnQueryPoolsChange -= DomainsManager_OnDomainsChange;
-                m_Manager.OnPipeError -= pipeError;
+                m_Manager.OnPipeError -= Manager_OnPipeError;
             };
             UpdateDomains();
         }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using IDCollectorGUI.Pages.Identity_Sources.Model;
-using IDCollectorGUI.Utils.Pipe;
 
 namespace IDCollectorGUI.Pages.Menu_Dialogs.View
 {
@@ -16,15 +15,14 @@ namespace IDCollectorGUI.Pages.Menu_Dialogs.View
         public SyslogParsersDialog()
             : base("Syslog Parser")
         {
-            Action<string> pipeError = x => PipeErrorNotifier.RaiseNotification(this, x);
             Manager.OnParsersUpdate += new EventHandler(DomainsManager_OnDomainsChange);
             Manager.OnDeleteParserFailure += ShowDeleteFailure;
-            Manager.OnPipeError += pipeError;
+            Manager.OnPipeError += Manager_OnPipeError;
             FormClosed += (s, e) =>
             {
                 Manager.OnParsersUpdate -= DomainsManager_OnDomainsChange;
                 Manager.OnDeleteParserFailure -= ShowDeleteFailure;
-                Manager.OnPipeError -= pipeError;
+                Manager.OnPipeError -= Manager_OnPipeError;
             };
             UpdateDomains();
         }
